@@ -1,0 +1,152 @@
+using Bunifu.UI.WinForms;
+using Bunifu.UI.WinForms.BunifuButton;
+using Newtonsoft.Json;
+using System;
+using System.Drawing;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using ZenriTia.Properties;
+
+namespace ZenriTia
+{
+    public partial class UCDelivery : UserControl
+    {
+        private readonly SQLiteService sqlLiteService;
+        private readonly MainForm mainForm;
+
+        public UCDelivery(MainForm form)
+        {
+            InitializeComponent();
+            sqlLiteService = new SQLiteService();
+            dataGridViewDelivery.Rows.Clear();
+            mainForm = form;
+            // The identifier column stays in the grid so clicks can read it, but is hidden from
+            // users.
+            dataGridViewDelivery.Columns["document"].Visible = false;
+        }
+
+        public async Task LoadDeliveryData(int pageNumber, string whereCondition)
+        {
+
+            // The loader is hidden in finally so it disappears even when loading throws.
+            LoaderForm loadingForm = new LoaderForm();
+            loadingForm.Show();
+
+            // Rows are cleared before each load so pages or filters never stack on earlier
+            // results.
+            dataGridViewDelivery.Rows.Clear();
+
+            try
+            {
+            }
+            finally
+            {
+                loadingForm.Hide();
+            }
+        }
+
+        public async Task FilterDeliveryData(string searchTerm, string userType)
+        {
+            string loggedInUserName = Globals.LoggedInUserName;
+            string whereCondition = "";
+
+            // Delivery users can see only their own data
+            if (userType == Globals.UserTypes["Delivery"])
+            {
+                // Doubling each single quote keeps a name containing an apostrophe from ending the
+                // SQL string literal early; a null user name leaves the quotes empty, so no rows
+                // match.
+                string userFilter = $"add_by  = '{loggedInUserName?.Replace("'", "''")}'";
+
+                // The condition always starts empty here, so only the else branch currently runs;
+                // the first branch splices the user filter after an existing "WHERE 1" prefix.
+                if (whereCondition.Contains("WHERE 1"))
+                {
+                    userFilter = $"WHERE 1 AND {userFilter} ";
+                    whereCondition = whereCondition.Replace("WHERE 1", userFilter);
+                }
+                else
+                {
+                    whereCondition = $"WHERE {userFilter}";
+                }
+            }
+
+            await LoadDeliveryData(1, whereCondition);
+        }
+
+        private void dataGridViewDelivery_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // RowIndex is -1 for the header row, so header clicks never open the dialog.
+            if (e.ColumnIndex == dataGridViewDelivery.Columns["action"].Index && e.RowIndex >= 0)
+            {
+                // The hidden "document" column carries the record's identifier; a row whose cell
+                // is null would throw here.
+                string _document = dataGridViewDelivery.Rows[e.RowIndex].Cells["document"].Value.ToString();
+                ShowFullDetailsDialog(_document);
+            }
+        }
+
+        /// <summary>
+        /// Only the action column shows a hand cursor, marking it as the clickable view icon.
+        /// </summary>
+        private void dataGridViewDelivery_CellMouseEnter(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == dataGridViewDelivery.Columns["action"].Index && e.RowIndex >= 0)
+            {
+                dataGridViewDelivery.Cursor = Cursors.Hand;
+            }
+        }
+
+        private void dataGridViewDelivery_CellMouseLeave(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.ColumnIndex == dataGridViewDelivery.Columns["action"].Index && e.RowIndex >= 0)
+            {
+                dataGridViewDelivery.Cursor = Cursors.Default;
+            }
+        }
+
+        private void ShowFullDetailsDialog(string documentId)
+        {
+            // Create an instance of the UserControl to display the details
+            UCDeliveryDetails deliveryDetailsControl = new UCDeliveryDetails(documentId, mainForm);
+
+            // Create a custom form to act as a dialog
+            Form dialogForm = new Form
+            {
+
+                Controls = { deliveryDetailsControl }, // Add the UserControl to the dialog
+                Text = "View Delivery Details",       // Title of the dialog
+                Size = new Size(620, 640),          // Dialog size
+                Icon = Resources.logo,
+                StartPosition = FormStartPosition.CenterParent, // Center on the main form
+                FormBorderStyle = FormBorderStyle.FixedDialog, // Non-resizable border
+                MaximizeBox = false,
+                MinimizeBox = false,
+                KeyPreview = true, // Ensure the form can capture key events
+                ShowInTaskbar = false
+            };
+
+            // Add event listener to allow closing with Escape key
+            dialogForm.KeyDown += (sender, e) =>
+            {
+                if (e.KeyCode == Keys.Escape)
+                {
+                    dialogForm.Close(); // Close the dialog
+                }
+            };
+
+            // ShowDialog blocks until the dialog closes; KeyPreview lets Escape reach the form
+            // even when the details control has focus.
+            dialogForm.ShowDialog(); // Show the form as a modal dialog
+        }
+
+        private void UCDelivery_Load(object sender, EventArgs e)
+        {
+            FetchLoadSalesCustomers();
+        }
+
+        private void FetchLoadSalesCustomers()
+        {
+        }
+    }
+}
