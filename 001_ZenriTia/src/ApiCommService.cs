@@ -28,7 +28,7 @@ namespace ZenriTia
                     client.DefaultRequestHeaders.Add("apikey", "YOUR_API_KEY");
                     var content = new StringContent(jsonContent, System.Text.Encoding.UTF8, "application/json");
 
-                    HttpResponseMessage response = await client.PostAsync("https://backend.example/api", content);
+                    HttpResponseMessage response = await client.PostAsync(Globals.BackendApiUrl, content);
 
                     // A non-success status is only logged, not thrown, so callers awaiting this
                     // method see no difference between success and failure.
@@ -123,7 +123,7 @@ namespace ZenriTia
                     client.DefaultRequestHeaders.Add("action", "api_send_dlt_sms");
                     var content = new StringContent(jsonData, System.Text.Encoding.UTF8, "application/json");
 
-                    var response = await client.PostAsync("https://backend.example/api", content);
+                    var response = await client.PostAsync(Globals.BackendApiUrl, content);
                     if (response.IsSuccessStatusCode)
                     {
                         Globals.ConsoleLogger?.LogMessage("SMS sent successfully!");
@@ -175,7 +175,7 @@ namespace ZenriTia
                         // JSON.
                         form.Add(new StringContent(payloadJson), "payload_json");
 
-                        HttpResponseMessage response = await client.PostAsync("https://backend.example/api", form);
+                        HttpResponseMessage response = await client.PostAsync(Globals.BackendApiUrl, form);
 
                         if (response.IsSuccessStatusCode)
                         {
@@ -228,7 +228,7 @@ namespace ZenriTia
                             }
                         };
 
-                        string endPoint = "https://backend.example/api";
+                        string endPoint = Globals.BackendApiUrl;
                         string jsonPayload = JsonConvert.SerializeObject(payload);
 
                         form.Add(new StringContent(jsonPayload), "payload_json");

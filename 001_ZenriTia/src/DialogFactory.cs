@@ -11,17 +11,17 @@ namespace ZenriTia
     /// </summary>
     public static class DialogFactory
     {
-        public static Form CreateDialog(string title, string sizeString, bool autoScroll = false)
+        public static Form CreateDialog(string title, string size, bool autoScroll = false, bool resizable = false)
         {
-            Size size = ParseSize(sizeString);
+            Size dialogSize = ParseSize(size);
 
             return new Form
             {
                 Text = title,
-                Size = size,
+                Size = dialogSize,
                 Icon =  ZenriTia.Properties.Resources.logo,
                 StartPosition = FormStartPosition.CenterParent,
-                FormBorderStyle = FormBorderStyle.FixedDialog,
+                FormBorderStyle = resizable ? FormBorderStyle.Sizable : FormBorderStyle.FixedDialog,
                 MaximizeBox = false,
                 MinimizeBox = false,
                 KeyPreview = true,

@@ -1529,7 +1529,7 @@ namespace ZenriTia
 
             // Start with all active users
             var dataSource = activeUsers
-                .Select(u => new { u.UserId, FullName = u.FullName, IsActive = true })
+                .Select(u => new { UserId = u.Id, FullName = u.FullName, IsActive = true })
                 .ToList();
 
             // Only if a selected tech ID is passed, merge inactive user (if found)
@@ -1538,7 +1538,7 @@ namespace ZenriTia
                 // When an ID appears in both lists the first entry wins, and active users come
                 // first in the concat.
                 var currentUsers = activeUsers.Concat(inactiveUsers)
-                    .GroupBy(u => u.UserId)
+                    .GroupBy(u => u.Id)
                     .Select(g => g.First()) // pick first (active has priority)
                     .ToList();
 
@@ -1546,9 +1546,9 @@ namespace ZenriTia
                 // present in both lists is therefore treated as inactive.
                 dataSource = currentUsers.Select(u => new
                 {
-                    u.UserId,
-                    FullName = inactiveUsers.Any(i => i.UserId == u.UserId) ? $"{u.FullName} [INACTIVE]" : u.FullName,
-                    IsActive = !inactiveUsers.Any(i => i.UserId == u.UserId)
+                    UserId = u.Id,
+                    FullName = inactiveUsers.Any(i => i.Id == u.Id) ? $"{u.FullName} [INACTIVE]" : u.FullName,
+                    IsActive = !inactiveUsers.Any(i => i.Id == u.Id)
                 }).ToList();
             }
 
@@ -1616,7 +1616,7 @@ namespace ZenriTia
         #region JSON Handling Methods
 
         public static void AddControlsForJToken(JToken token, Control parent, ref int top,
-                                               string key, int indentLevel)
+                                               string key = null, int indentLevel = 0)
         {
             int keyWidth = 125;   // Width of the key label
             int valWidth = 370;   // Width of the value textbox

@@ -304,8 +304,8 @@ namespace ZenriTia
             return ProductColors
                 .Select(kv =>
                 {
-                    kv.Value.TryGetValue("color_name", out var name);
-                    // Colours with no color_name, a null one or an empty one are left out by the
+                    kv.Value.TryGetValue("name", out var name);
+                    // Colours with no name, a null one or an empty one are left out by the
                     // filter below; no status field is checked.
                     return (kv.Key, name?.ToString());
                 })

@@ -156,10 +156,6 @@ namespace ZenriTia
                             // Run export operation in background
                             await Task.Run(() =>
                             {
-                                // EPPlus requires a licence context before any ExcelPackage is
-                                // created. It is set inside the worker thread, right before first
-                                // use.
-                                ExcelPackage.License.SetNonCommercialPersonal("Sample Licensee");
                                 using (var package = new ExcelPackage())
                                 {
                                     var worksheet = package.Workbook.Worksheets.Add("ExportedData");

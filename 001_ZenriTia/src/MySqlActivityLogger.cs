@@ -66,9 +66,9 @@ namespace ZenriTia
             return await sqlDatabase.SelectDataAsync(
                 tableName: LogTable,
                 whereClause: where,
-                parameters: parameters,
-                orderByColumn: "log_id",
-                orderDirection: "ASC");
+                whereParams: parameters,
+                sortColumn: "log_id",
+                sortDirection: "ASC");
         }
 
 

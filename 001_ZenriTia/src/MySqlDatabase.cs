@@ -22,7 +22,7 @@ namespace ZenriTia
         public MySqlDatabase()
         {
             _connectionString = Globals.SQLConnectionStr;
-            _serverBridge = new MySqlApiBridge("http://203.0.113.10:21212/");
+            _serverBridge = new MySqlApiBridge(Globals.MySQLApiServer);
             sqliteService = new SQLiteService();
         }
 
@@ -1031,7 +1031,7 @@ namespace ZenriTia
             string tableName,
             string operation, // "add", "upd", "del"
             Dictionary<string, object> data = null,
-            string whereCondition = null,
+            string whereClause = null,
             Dictionary<string, object> whereParams = null)
         {
             if (string.IsNullOrWhiteSpace(tableName))
@@ -1046,14 +1046,14 @@ namespace ZenriTia
                     return await InsertDataAsync(tableName, data);
 
                 case "upd":
-                    if (data == null || whereCondition == null || whereParams == null)
+                    if (data == null || whereClause == null || whereParams == null)
                         throw new ArgumentException("Update requires both data and condition.");
-                    return await UpdateDataAsync(tableName, data, whereCondition, whereParams);
+                    return await UpdateDataAsync(tableName, data, whereClause, whereParams);
 
                 case "del":
-                    if (whereCondition == null || whereParams == null)
+                    if (whereClause == null || whereParams == null)
                         throw new ArgumentException("Delete requires condition.");
-                    return await DeleteDataAsync(tableName, whereCondition, whereParams);
+                    return await DeleteDataAsync(tableName, whereClause, whereParams);
 
                 default:
                     throw new InvalidOperationException("Unsupported operation: " + operation);

@@ -170,9 +170,9 @@ namespace ZenriTia
             {
                 // Perform delete operation via ManageEditLocks for the user's own lock
                 Dictionary<string, object> result = await sqlService.ManageEditLocks(
-                    mode: "del",
-                    formData: null,
-                    condition: lockId,  // lockId identifies the lock to delete
+                    operation: "del",
+                    data: null,
+                    lockUid: lockId,  // lockId identifies the lock to delete
                     entityId: entityId,
                     lockModule: lockModule
                 );

@@ -8,7 +8,6 @@ using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Windows.Forms.DataVisualization.Charting;
-using ZenriTia.Custom;
 
 namespace ZenriTia
 {
@@ -120,10 +119,10 @@ namespace ZenriTia
                 tableName,
                 customColumns,
                 whereClause,
-                parameters: null,
+                whereParams: null,
                 groupBy: groupingColumns,
-                orderBy: orderBy,
-                ascending: "ASC"
+                sortColumn: orderBy,
+                sortDirection: "ASC"
             );
 
             if (results == null || results.Count == 0)
@@ -260,13 +259,13 @@ namespace ZenriTia
 
             var results = await sqlDatabase.RawSelectWithJoinAsync(
                 fromClause: fromClause,
-                customColumns: selectedCols.ToList(),
-                whereCondition: processedWhere,
-                additionalParameters: parameters,
+                columns: selectedCols.ToList(),
+                whereClause: processedWhere,
+                whereParams: parameters,
 
                 // Decide order by / limit
-                orderByColumn: "c.date_at",  // use table alias
-                ascending: "DESC",
+                sortColumn: "c.date_at",  // use table alias
+                sortDirection: "DESC",
                 limit: null,
                 offset: null
             );
@@ -288,8 +287,8 @@ namespace ZenriTia
                 columnList,          // <-- pass List<string>
                 whereClause,
                 whereParams,
-                orderByColumn: "complaint_id",
-                ascending: "DESC",
+                sortColumn: "complaint_id",
+                sortDirection: "DESC",
                 limit: 1,
                 offset: 0
             );
@@ -427,9 +426,9 @@ namespace ZenriTia
 
             var results = await sqlDatabase.RawSelectWithJoinAsync(
                 fromClause: joinClause,
-                customColumns: columns,
-                whereCondition: whereCondition,
-                additionalParameters: parameters
+                columns: columns,
+                whereClause: whereCondition,
+                whereParams: parameters
             );
 
             return results;
@@ -1536,10 +1535,10 @@ namespace ZenriTia
 
             var results = await sqlDatabase.RawSelectWithJoinAsync(
                 fromClause: joinClause,
-                customColumns: columns,
-                whereCondition: whereCondition,
-                additionalParameters: parameters,
-                ascending: null
+                columns: columns,
+                whereClause: whereCondition,
+                whereParams: parameters,
+                sortDirection: null
             );
 
             if (results == null || results.Count == 0)
@@ -1593,8 +1592,8 @@ namespace ZenriTia
                     whereClause,
                     whereParams,
                     groupBy: null,
-                    orderBy: null,
-                    ascending: "ASC",
+                    sortColumn: null,
+                    sortDirection: "ASC",
                     limit: 1,   // Could limit to 1 row 
                     offset: null
                 );
@@ -1662,9 +1661,9 @@ namespace ZenriTia
 
             var results = await sqlDatabase.RawSelectWithJoinAsync(
                 fromClause: joinClause,
-                customColumns: columns,
-                whereCondition: whereCondition,
-                additionalParameters: parameters
+                columns: columns,
+                whereClause: whereCondition,
+                whereParams: parameters
             );
 
             if (results != null && results.Count > 0 && results[0].ContainsKey("unread_count"))
@@ -1699,8 +1698,8 @@ namespace ZenriTia
                     whereClause,
                     whereParams,
                     groupBy: null,
-                    orderBy: null,
-                    ascending: "ASC",
+                    sortColumn: null,
+                    sortDirection: "ASC",
                     limit: 1,   // Could limit to 1 row 
                     offset: null
                 );
@@ -1769,9 +1768,9 @@ namespace ZenriTia
 
                 var results = await sqlDatabase.RawSelectWithJoinAsync(
                     fromClause: joinClause,
-                    customColumns: columns,
-                    whereCondition: whereCondition,
-                    additionalParameters: parameters
+                    columns: columns,
+                    whereClause: whereCondition,
+                    whereParams: parameters
                 );
 
                 // 'results' is a List<Dictionary<string, object>>.
@@ -1851,8 +1850,8 @@ namespace ZenriTia
                 columnList,
                 whereClause,
                 parameters,
-                orderByColumn: "message_id",
-                ascending: isRealtime ? "ASC" : "DESC",
+                sortColumn: "message_id",
+                sortDirection: isRealtime ? "ASC" : "DESC",
                 limit: 20,
                 offset: 0
             );
@@ -1929,12 +1928,12 @@ namespace ZenriTia
             // 4) Execute raw, joined select
             var results = await sqlDatabase.RawSelectWithJoinAsync(
                 fromClause: joinClause,         // "tbl_forum_messages m LEFT JOIN ..."
-                customColumns: columns,           
-                whereCondition: whereCondition,
-                additionalParameters: parameters,
-                groupByColumns: null,           
-                orderByColumn: "m.message_id",
-                ascending: isRealtime ? "ASC" : "DESC",
+                columns: columns,           
+                whereClause: whereCondition,
+                whereParams: parameters,
+                groupBy: null,           
+                sortColumn: "m.message_id",
+                sortDirection: isRealtime ? "ASC" : "DESC",
                 limit: 20,
                 offset: 0
             );
@@ -2148,10 +2147,10 @@ namespace ZenriTia
             {
                 decimal totalPayments = 0m;
 
-                // 2) Sum up each record's "Amount"
+                // 2) Sum up each record's "amount"
                 foreach (var paymentRow in paymentRecords)
                 {
-                    if (paymentRow.TryGetValue("Amount", out var amountObj)
+                    if (paymentRow.TryGetValue("amount", out var amountObj)
                         && amountObj != null
                         && decimal.TryParse(amountObj.ToString(), out decimal amount))
                     {
@@ -2427,8 +2426,8 @@ namespace ZenriTia
                 columnList,          // <-- pass List<string>
                 whereClause,
                 whereParams,
-                orderByColumn: "party_uid",
-                ascending: "DESC",
+                sortColumn: "party_uid",
+                sortDirection: "DESC",
                 limit: 1,
                 offset: 0
             );
@@ -2481,7 +2480,7 @@ namespace ZenriTia
                 whereClause,
                 whereParams,
                 groupBy: null,
-                orderBy: null
+                sortColumn: null
             );
 
             if (results != null && results.Count > 0 && results[0].TryGetValue("matches", out var val))
@@ -2533,8 +2532,8 @@ namespace ZenriTia
                 whereClause,
                 whereParams,
                 // no order by
-                orderByColumn: null,
-                ascending: "ASC",
+                sortColumn: null,
+                sortDirection: "ASC",
                 limit: null,
                 offset: null
             );
@@ -2566,8 +2565,8 @@ namespace ZenriTia
                 columnList,       // sanitized list
                 whereClause,
                 whereParams,
-                orderByColumn: "date_at",
-                ascending: "DESC",
+                sortColumn: "date_at",
+                sortDirection: "DESC",
                 limit: 1,
                 offset: 0
             );

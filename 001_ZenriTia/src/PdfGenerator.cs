@@ -17,8 +17,8 @@ namespace ZenriTia
         private static Font regularBoldFont = FontFactory.GetFont(FontFactory.HELVETICA_BOLD, 9);
         private static Font smallFont = FontFactory.GetFont(FontFactory.HELVETICA, 8);
         private static Font smallBoldFont = FontFactory.GetFont(FontFactory.HELVETICA_BOLD, 8);
-        private static Font labelFont = FontFactory.GetFont(FontFactory.HELVETICA, 8, Font.NORMAL, BaseColor.BLACK);
-        private static Font valueFont = FontFactory.GetFont(FontFactory.HELVETICA, 10, Font.NORMAL, BaseColor.BLACK);
+        private static Font labelFont = FontFactory.GetFont(FontFactory.HELVETICA, 8, Font.NORMAL, BaseColor.Black);
+        private static Font valueFont = FontFactory.GetFont(FontFactory.HELVETICA, 10, Font.NORMAL, BaseColor.Black);
 
         /// <summary>
         /// Builds the whole invoice in memory and returns the PDF bytes. Every key read by index
@@ -479,7 +479,7 @@ namespace ZenriTia
                 qrBankTable.SetWidths(new float[] { 1.5f, 2.5f });
 
                 // Generate QR for payment
-                iTextSharp.text.Image qrImage = new BarcodeQRCode($"{companyData["upi_handle"]}&am={totalAmount}", 100, 100, null).GetImage();
+                iTextSharp.text.Image qrImage = iTextSharp.text.Image.GetInstance(QRCoder.PngByteQRCodeHelper.GetQRCode($"{companyData["upi_handle"]}&am={totalAmount}", QRCoder.QRCodeGenerator.ECCLevel.L, 10));
                 qrImage.ScaleAbsolute(75f, 75f);
 
                 // --- Nested table inner cell
@@ -622,10 +622,10 @@ namespace ZenriTia
 
         private static void AddCellToHeader(PdfPTable table, string text, float fontSize = 9f)
         {
-            Font font = FontFactory.GetFont(FontFactory.HELVETICA_BOLD, fontSize, BaseColor.WHITE);
+            Font font = FontFactory.GetFont(FontFactory.HELVETICA_BOLD, fontSize, BaseColor.White);
             PdfPCell cell = new PdfPCell(new Phrase(text, font))
             {
-                BackgroundColor = BaseColor.DARK_GRAY,
+                BackgroundColor = BaseColor.DarkGray,
                 HorizontalAlignment = Element.ALIGN_CENTER,
                 Padding = 5f
             };

@@ -134,9 +134,6 @@ namespace ZenriTia
             PopulateCityStateComboBoxes();
 
             GeneralFunctions.CenterControl(btnAddComplaint, panel_bottom);
-            // EPPlus needs a license context set before any ExcelPackage is used, so this runs
-            // during load, before the Excel import and export buttons can be used.
-            ExcelPackage.License.SetNonCommercialPersonal("Alex Sample");
             InitializeTooltips();
             txtPurchaseDate.MaxDate = DateTime.Today;
             // Tomorrow at midnight minus one second gives 23:59:59 today, so any time on the

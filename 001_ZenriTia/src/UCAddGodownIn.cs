@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using ZenriTia.DesignerForms;
 using static System.Net.Mime.MediaTypeNames;
 using System.Net.Http;
 using Newtonsoft.Json;

@@ -43,8 +43,8 @@ namespace ZenriTia
                         // The dictionary is keyed by display name, so when two customers share a
                         // name, the later one overwrites the earlier and only that one can be
                         // resolved on submit.
-                        userDetails[u.cust_name] = (u.docId, u.cust_shop, u.cust_mobile, u.cust_email, u.cust_city, u.cust_address); 
-                        return u.cust_name; 
+                        userDetails[u.Name] = (u.Name, u.Email, u.Contact, u.ShopNo, u.PinCode, u.Address); 
+                        return u.Name; 
                     }).ToArray();
 
                     AutoCompleteStringCollection autoCompleteCollection = new AutoCompleteStringCollection();

@@ -48,9 +48,9 @@ namespace ZenriTia
                             AudioUrl = message.ContainsKey("audio_url") ? message["audio_url"] : null,
                             FileUrl = message.ContainsKey("file_url") ? message["file_url"] : null,
                             Timestamp = timestamp,
-                            IsSentByCurrentUser = isSentByCurrentUser,
+                            IsSent = isSentByCurrentUser,
                             IsRead = isRead,
-                            MessageType = message["message_type"]?.ToString(),
+                            Type = message["message_type"]?.ToString(),
                             SenderName = senderName
                         });
                     }

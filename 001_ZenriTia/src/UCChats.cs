@@ -26,36 +26,6 @@ namespace ZenriTia
         private List<Dictionary<string, object>> allAppUsers = new List<Dictionary<string, object>>();
         private Button loadMoreButton;
 
-        private System.ComponentModel.IContainer components;
-        private Panel panelChats;
-        private Panel panelUsers;
-        private Panel panelForums;
-        private Panel panelUserList;
-        private Panel panelForumTop;
-        private BunifuLabel lblForumsList;
-        private FlowLayoutPanel flowPanelForumList;
-        private Panel panelUserTop;
-        private BunifuLabel lblUsersList;
-        private FlowLayoutPanel flowPanelUsersList;
-        private Panel panelBottom;
-        private Button btnSendMsg;
-        private Panel panelMessages;
-        private FlowLayoutPanel flowPanelMessages;
-        private Panel panelBtmBottom;
-        private Panel panelBtmTop;
-        private BunifuSeparator separatorSendMsg;
-        private Panel panelBtmRight;
-        private Panel panelBtmLeft;
-        private BunifuImageButton imgBtnAddFile;
-        private Panel panelBtmCenter;
-        private TextBox txtBoxSendMsg;
-        private ContextMenuStrip contextMenuStrip;
-        private ToolStripMenuItem uploadImageItem;
-        private ToolStripMenuItem uploadPdfItem;
-        private ToolStripMenuItem uploadXlsItem;
-        private ToolStripSeparator toolStripSeparator1;
-        private ToolStripSeparator toolStripSeparator2;
-
         [DllImport("user32", EntryPoint = "HideCaret")]
         private static extern bool HideCaret(IntPtr hWnd);
 

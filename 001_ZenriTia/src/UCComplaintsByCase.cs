@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Bunifu.UI.WinForms;
-using ZenriTia.Services;
-using ZenriTia.Features.Complaints.Services;
 
 namespace ZenriTia
 {

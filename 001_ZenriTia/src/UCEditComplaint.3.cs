@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SQLite;
 using System.Windows.Forms;
-using ZenriTia.DBconnection;
 using DataTable = System.Data.DataTable;
 
 namespace ZenriTia

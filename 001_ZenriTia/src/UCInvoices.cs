@@ -141,7 +141,7 @@ namespace ZenriTia
             }
             catch (Exception ex)
             {
-                AppErrorHandler.HandleError("loading the Invoices data", GlobalMsgs.MSG_LISTING_ERROR, nameof(UCInvoices) + "_" + nameof(LoadInvoicesData), ex, showUser: true);
+                AppErrorHandler.HandleError("loading the Invoices data", GlobalMsgs.MSG_LISTING_ERROR, nameof(UCInvoices) + "_" + nameof(LoadInvoicesData), ex, showMessageBox: true);
             }
             finally
             {
@@ -174,7 +174,7 @@ namespace ZenriTia
             }
             catch (Exception ex)
             {
-                AppErrorHandler.HandleError("getting the Invoices data", GlobalMsgs.MSG_FETCH_DATA_ERROR, nameof(UCInvoices) + "_" + nameof(GetInvoicesDataFromSQL), ex, showUser: true);
+                AppErrorHandler.HandleError("getting the Invoices data", GlobalMsgs.MSG_FETCH_DATA_ERROR, nameof(UCInvoices) + "_" + nameof(GetInvoicesDataFromSQL), ex, showMessageBox: true);
                 // On failure an empty list is returned, so the caller reports "no data" rather
                 // than throwing.
                 return new List<Dictionary<string, object>>();
@@ -308,7 +308,7 @@ namespace ZenriTia
             }
             catch (Exception ex)
             {
-                AppErrorHandler.HandleError("sending invoice pdf", "Invoice Send Failed", nameof(UCInvoices)+ "_" + nameof(HandleSendInvoiceAction), ex, showUser: true);
+                AppErrorHandler.HandleError("sending invoice pdf", "Invoice Send Failed", nameof(UCInvoices)+ "_" + nameof(HandleSendInvoiceAction), ex, showMessageBox: true);
             }
             finally
             {
@@ -360,7 +360,7 @@ namespace ZenriTia
             }
             catch (Exception ex)
             {
-                AppErrorHandler.HandleError("creating pdf of invoice", "PDF Generation Failed", nameof(UCInvoices) + "_" + nameof(HandleSavePdfAction), ex, showUser: true);
+                AppErrorHandler.HandleError("creating pdf of invoice", "PDF Generation Failed", nameof(UCInvoices) + "_" + nameof(HandleSavePdfAction), ex, showMessageBox: true);
             }
             finally
             {
@@ -394,7 +394,7 @@ namespace ZenriTia
             catch (Exception ex)
             {
                 // Errors here are logged without being shown to the user.
-                AppErrorHandler.HandleError("creating dialog window", "UI Error", "UCInvoice_" + nameof(ShowFullDetailsDialog), ex, showUser: false);
+                AppErrorHandler.HandleError("creating dialog window", "UI Error", "UCInvoice_" + nameof(ShowFullDetailsDialog), ex, showMessageBox: false);
             }
         }
         private void dataGridViewInvoices_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 using Bunifu.UI.WinForms;
-using ZenriTia.Resources.ProductPopupData;
 using static ZenriTia.GlobalCache;
 using static ZenriTia.GlobalConstValues;
 
@@ -154,8 +153,8 @@ namespace ZenriTia
             if (!string.IsNullOrEmpty(complaintId))
             {
                 bool lockAcquired = await lockManager.AcquireEditLockAsync(
-                    recordId: complaintId,
-                    tableName: "complaints"
+                    entityId: complaintId,
+                    entityType: "complaints"
                 );
 
                 // If the lock cannot be acquired the screen stays open but no complaint data is
@@ -225,58 +224,6 @@ namespace ZenriTia
             txtProduct.Width = 705;
             txtProduct.Height = 40;
             drpDownAddedBy.Width = 280;
-        }
-
-        private async void FetchComplaintData(string complaintId)
-        {
-            // Only the first row returned is used. A missing row or isDeleted equal to 1 is
-            // treated as not found and closes the screen.
-            Dictionary<string, object>? complaintDict = (await sqlService.QueryDictionary("SELECT * FROM complaints WHERE complaintId = @complaintId ",
-                new Dictionary<string, object>() { { "@complaintId", complaintId } }))?.Values.FirstOrDefault();
-
-            if (complaintDict == null ||
-            (int)(complaintDict.GetValueOrDefault("isDeleted") ?? 0) == 1)
-            {
-                GlobalMsgs.ShowMessageBox("RecordNotFound", "Complaint");
-                btnGoBack_Click(this, EventArgs.Empty);
-                return;
-            }
-
-            // Each column name maps to the setter for its control. Integer columns go through
-            // Convert.ToInt32, where a null value becomes 0.
-            Dictionary<string, Action<object?>> mappings = new()
-            {
-                { "customerName", value => txtCustomerName.Text = value?.ToString() ?? "" },
-                { "mobile", value => txtMobile.Text = value?.ToString() ?? "" },
-                { "shopName", value => txtShopName.Text = value?.ToString() ?? "" },
-                { "shopPhone", value => txtShopPhone.Text = value?.ToString() ?? "" },
-                { "address", value => txtAddress.Text = value?.ToString() ?? "" },
-                { "issueDetails", value => txtIssueDetails.Text = value?.ToString() ?? "" },
-                { "productName", value => txtProduct.Text = value?.ToString() ?? "" },
-                { "productColor", value => PopulateColorDropDown(value?.ToString()) },
-                { "productSerial", value => txtBoxLocation.Text = value?.ToString() ?? "" },
-                { "productId", value => selectedProductId = Convert.ToInt32(value) },
-                { "purchaseDate", value => dropDownDateSetter(txtPurchaseDate,lblPurchaseDate, value?.ToString(), "dd-MM-yyyy") },
-                { "complaintDate", value => dropDownDateSetter(txtComplaintDate,lblComplaintDate, value?.ToString(), "dd-MM-yyyy HH:mm:ss") },
-                { "complaintStatus", value => PopulateComplaintStatusComboBox(Convert.ToInt32(value)) },
-                { "complaintBy", value => PopulateComplaintByComboBox(value?.ToString()) },
-                { "closedBy", value => showCloseByUserData(Convert.ToInt32(value)) },
-                { "caseId", value => txtCaseId.Text = value?.ToString() ?? "" },
-                { "technicianId", value => showTechnicianData(string.IsNullOrWhiteSpace(value?.ToString())? -1 : Convert.ToInt32(value)) },
-                { "requestedTime", value => txtBoxPreferredTime.Text = value?.ToString() ?? "" },
-                { "source", value => txtBoxComplaintSource.Text = value?.ToString() ?? "" },
-                { "addedBy", value => showAddByUserData(value == null ? null : Convert.ToInt32(value)) },
-                { "pinCode", value => txtBoxPinCode.Text = value?.ToString() ?? "" },
-                { "customerId", value => customerId = value?.ToString() ?? "" },
-                { "assignNotes", value => txtBoxAssignNotes.Text = value?.ToString() ?? "" },
-                { "assignDate", value => dropDownDateSetter(txtAssignDate,value: value?.ToString(), dateFormat: "dd-MM-yyyy HH:mm:ss") },
-                { "resolveNotes", value => txtBoxResolveNotes.Text = value?.ToString() ?? "" },
-                { "resolveDate", value => dropDownDateSetter(txtResolveDate,value: value?.ToString(), dateFormat: "dd-MM-yyyy HH:mm:ss") },
-                { "resolveUserId", value => showResolveTechnicianData(string.IsNullOrWhiteSpace(value?.ToString())? -1 : Convert.ToInt32(value)) },
-                { "closeDate", value => dropDownDateSetter(txtCloseDate,value: value?.ToString(), dateFormat: "dd-MM-yyyy HH:mm:ss") },
-                { "closeNotes", value => txtBoxCloseNotes.Text = value?.ToString() ?? "" },
-            };
-            ApplyMappings(complaintDict, mappings);
         }
 
         private void PopulateColorDropDown(string? productColor)

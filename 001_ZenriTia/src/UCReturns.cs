@@ -97,7 +97,7 @@ namespace ZenriTia
                     }
                     // Relies on rangeText and lastRecordsPage, which GetReturnsDataFromSQL sets,
                     // so this must run after that call.
-                    mainForm.UpdateLabelText("users", rangeText, pageNumber, lastRecordsPage, whereCondition);
+                    mainForm.UpdateLabelText("returns", rangeText, pageNumber, lastRecordsPage, whereCondition);
                 }
                 else
                 {

@@ -4,6 +4,7 @@ using Newtonsoft.Json;
 using System.Collections.Generic;
 using System;
 using System.Reflection;
+using System.Configuration;
 
 namespace TeldaZo
 {
@@ -12,7 +13,7 @@ namespace TeldaZo
         public static string AppDirectory = AppDomain.CurrentDomain.BaseDirectory;
 
         public static bool UseApiMode = false;
-        public static bool ForceApiMode = false;
+        public static bool ForceApiMode = Setting("ForceApiMode", "false") == "true";
 
         /// <summary>
         /// Uses the full four-part assembly version, for example TeldaZo/1.2.3.4.
@@ -23,7 +24,7 @@ namespace TeldaZo
         /// </summary>
         public static string WdataFolder = Path.GetFullPath(Path.Combine(AppDirectory, @"..\wdata"));
 
-        public static readonly string SQLConnectionStr = "Server=172.16.8.70;Port=50505;Database=zenritia;Uid=app_user;Pwd=YOUR_DB_PASSWORD;";
+        public static readonly string SQLConnectionStr = Setting("SQLConnectionStr", "Server=172.16.8.70;Port=50505;Database=zenritia;Uid=app_user;Pwd=YOUR_DB_PASSWORD;");
         public static string sqliteDbPath = Path.Combine(WdataFolder, "zenritia.db");
         public static string appLogDbPath = Path.Combine(WdataFolder, "app_logs.db");
 
@@ -37,6 +38,14 @@ namespace TeldaZo
             {"SystemSalt", "SystemSalt"},
             {"apiBase64", "apiBase64" }
         };
+
+        /// <summary>
+        /// Reads an appSettings value of App.config; the code's own value is the fallback.
+        /// </summary>
+        private static string Setting(string name, string fallback)
+        {
+            return ConfigurationManager.AppSettings[name] ?? fallback;
+        }
 
         public static string GetAppSetting(string key)
         {
@@ -79,19 +88,19 @@ namespace TeldaZo
             }
         }
 
-        public const string MySqlDBHost = "172.16.8.70";
-        public const string MySqlDBPort = "50505";
+        public static readonly string MySqlDBHost = Setting("MySqlDBHost", "172.16.8.70");
+        public static readonly string MySqlDBPort = Setting("MySqlDBPort", "50505");
         public const string MySqlDBUser = "app_user";
         public const string MySqlDBPswd = "YOUR_DB_PASSWORD";
         public const string DS = "/";
         public const string MySqlDBName = "zenritia";
-        public const string MySQLApiHost = "http://203.0.113.10";
-        public const string MySQLApiPort = "21212";
+        public static readonly string MySQLApiHost = Setting("MySQLApiHost", "http://203.0.113.10");
+        public static readonly string MySQLApiPort = Setting("MySQLApiPort", "21212");
         /// <summary>
         /// Ends with "/" so that relative paths such as api/sql/query append to it instead of
         /// replacing the last segment.
         /// </summary>
-        public const string MySQLApiServer = MySQLApiHost + ":" + MySQLApiPort + DS;
+        public static readonly string MySQLApiServer = MySQLApiHost + ":" + MySQLApiPort + DS;
         public const string MySQLApiUrl = "api/sql/query";
         public const string MySQLHealthApiUrl = "api/sql/health";
         public const string MySQLApiSentMethod = "POST";

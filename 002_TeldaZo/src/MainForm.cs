@@ -189,7 +189,7 @@ namespace TeldaZo
                 };
 
                 // Fetch unread notifications for the current user
-                var notifications = await sqlDatabase.SelectDataAsync("tbl_pc_notifications", keysSelect, conditions, parameters, orderBy: "timestamp", orderDirection: "ASC");
+                var notifications = await sqlDatabase.SelectDataAsync("tbl_pc_notifications", keysSelect, conditions, parameters, sortColumn: "timestamp", sortDirection: "ASC");
 
                 // If there are any unread notifications
                 if (notifications.Count > 0)
