@@ -170,6 +170,21 @@ CREATE TABLE IF NOT EXISTS tbl_activity_logs (
   date_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP, KEY (date_at)
 ) DEFAULT CHARSET = utf8mb4;
 
+-- Delivery visits and godown movements entered on the CRM's add screens; JSON lists are kept as text.
+CREATE TABLE IF NOT EXISTS tbl_deliveries (
+  delivery_id BIGINT AUTO_INCREMENT PRIMARY KEY, add_by VARCHAR(150), customer_name VARCHAR(200), mobile VARCHAR(20),
+  email VARCHAR(190), shop_no VARCHAR(150), pin_code VARCHAR(10), address TEXT, status VARCHAR(30),
+  meeting_conversation TEXT, order_details TEXT, payment_detail TEXT, image TEXT,
+  date_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP, update_at DATETIME NULL, KEY (add_by)
+) DEFAULT CHARSET = utf8mb4;
+
+CREATE TABLE IF NOT EXISTS tbl_godown (
+  godown_id BIGINT AUTO_INCREMENT PRIMARY KEY, seller_name VARCHAR(200), customer_name VARCHAR(200),
+  godowner_name VARCHAR(150), godown_type VARCHAR(10), status TINYINT NOT NULL DEFAULT 1, product_detail TEXT,
+  customer_detail TEXT, invoice VARCHAR(50), date_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP,
+  update_at DATETIME NULL, KEY (godowner_name)
+) DEFAULT CHARSET = utf8mb4;
+
 -- Rows needed to start and log in (passwords are compared as stored, in plain text).
 INSERT IGNORE INTO tbl_users (user_id, first_name, last_name, email, mobile, password, user_type, status, user_modules, pc_use_status) VALUES
   (1, 'Admin', 'User', 'admin@zenritia.local', '9000000001', 'Admin@123', 'Admin', 1, '{"user_mgmt":1,"show_mst_edit":1}', 1),

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading.Tasks;
 
 namespace ZenriTia
 {
@@ -297,6 +298,42 @@ namespace ZenriTia
             }
 
             return result;
+        }
+
+        /// <summary>
+        /// Fills Customers and Suppliers with the active shopkeepers (tbl_parties), keyed by
+        /// party_id and under the names GetSaleCustomers reads.
+        /// </summary>
+        public static async Task LoadPartiesAsync()
+        {
+            var parties = await new MySqlService().FetchActiveParties();
+            Customers = parties.ToDictionary(kv => kv.Key.ToString(), kv => new Dictionary<string, object>
+            {
+                { "customer_name", kv.Value["name"] },
+                { "email", kv.Value["email"] },
+                { "mobile", kv.Value["mobile"] },
+                { "shop_no", kv.Value["market_name"] },
+                { "pin_code", kv.Value["pincode"] },
+                { "address", kv.Value["address"] }
+            });
+            Suppliers = Customers;
+        }
+
+        /// <summary>
+        /// Items with DocId and Name, the properties the godown screens read by reflection.
+        /// </summary>
+        public static object[] GetSuppliers()
+        {
+            return Suppliers
+                .Select(kv => (object)new { DocId = kv.Key, Name = kv.Value.TryGetValue("customer_name", out var name) ? name?.ToString() : null })
+                .ToArray();
+        }
+
+        public static List<Product> GetActiveProducts()
+        {
+            return Products
+                .Select(kv => new Product { DocId = kv.Key.ToString(), Name = kv.Value.TryGetValue("name", out var name) ? name?.ToString() : null })
+                .ToList();
         }
 
         public static List<(int Id, string Name)> GetActiveProductColors()

@@ -72,6 +72,7 @@ namespace ZenriTia
                 GlobalCache.Users = await sqlService.GetAllUsersAsDictionaryAsync();
                 GlobalCache.Products = await sqlService.FetchActiveProducts();
                 GlobalCache.ProductColors = await sqlService.FetchActiveProductColors();
+                await GlobalCache.LoadPartiesAsync();
 
                 DialogResult = DialogResult.OK;
             }

@@ -49,7 +49,7 @@ namespace ZenriTia
             this.flowPanelMenu.FlowDirection = System.Windows.Forms.FlowDirection.TopDown;
             this.flowPanelMenu.Name = "flowPanelMenu";
             this.flowPanelMenu.Padding = new System.Windows.Forms.Padding(5);
-            this.flowPanelMenu.Size = new System.Drawing.Size(190, 850);
+            this.flowPanelMenu.Size = new System.Drawing.Size(190, 760);
             this.flowPanelMenu.WrapContents = false;
             // 
             // btnChats
@@ -62,7 +62,7 @@ namespace ZenriTia
             this.panelTop.Controls.Add(this.ucSearch);
             this.panelTop.Dock = System.Windows.Forms.DockStyle.Top;
             this.panelTop.Name = "panelTop";
-            this.panelTop.Size = new System.Drawing.Size(1210, 40);
+            this.panelTop.Size = new System.Drawing.Size(1090, 40);
             // 
             // toolStripTop
             // 
@@ -98,7 +98,7 @@ namespace ZenriTia
             this.panelBottom.Controls.Add(this.flowPanelPager);
             this.panelBottom.Dock = System.Windows.Forms.DockStyle.Bottom;
             this.panelBottom.Name = "panelBottom";
-            this.panelBottom.Size = new System.Drawing.Size(1210, 40);
+            this.panelBottom.Size = new System.Drawing.Size(1090, 40);
             // 
             // lblNotice
             // 
@@ -168,7 +168,7 @@ namespace ZenriTia
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(1400, 850);
+            this.ClientSize = new System.Drawing.Size(1280, 760);
             this.Controls.Add(this.panelMain);
             this.Controls.Add(this.panelBottom);
             this.Controls.Add(this.panelTop);

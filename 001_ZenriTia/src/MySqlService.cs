@@ -1200,6 +1200,45 @@ namespace ZenriTia
             }
         }
 
+        //deliveries
+        public async Task<List<Dictionary<string, object>>> GetDeliveryData(string deliveryId)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "delivery_id", deliveryId }
+            };
+
+            return await sqlDatabase.GetRecordDetailsAsync("tbl_deliveries", "*", "delivery_id = @delivery_id", parameters);
+        }
+
+        /// <summary>
+        /// Deliveries are only added (UCAddDelivery); ManageEntity refuses updates and deletes
+        /// without a condition.
+        /// </summary>
+        public async Task<Dictionary<string, object>> ManageDeliveries(string operation, Dictionary<string, object> data = null)
+        {
+            return await sqlDatabase.ManageEntity("tbl_deliveries", operation, data);
+        }
+
+        //godown
+        public async Task<List<Dictionary<string, object>>> GetGodownData(string godownId)
+        {
+            var parameters = new Dictionary<string, object>
+            {
+                { "godown_id", godownId }
+            };
+
+            return await sqlDatabase.GetRecordDetailsAsync("tbl_godown", "*", "godown_id = @godown_id", parameters);
+        }
+
+        /// <summary>
+        /// Godown In and Out entries are only added (UCAddGodownIn, UCAddGodownOut).
+        /// </summary>
+        public async Task<Dictionary<string, object>> ManageGodown(string operation, Dictionary<string, object> data = null)
+        {
+            return await sqlDatabase.ManageEntity("tbl_godown", operation, data);
+        }
+
         //chats
         public async Task<Dictionary<string, object>> ManageForums(
             string operation,

@@ -13,7 +13,9 @@ namespace ZenriTia
     public partial class UCAddDelivery : UserControl
     {
         private SQLiteService sqlLiteService;
+        private readonly MySqlService sqlService = new MySqlService();
         private int rowCount = 0;
+        private List<Product> proformattedList;
 
         private Panel dynamicPanel;
         private bool isPanelCreated = false;
@@ -113,6 +115,7 @@ namespace ZenriTia
 
         private void ShowProductData()
         {
+            proformattedList = GlobalCache.GetActiveProducts();
         }
 
         private void InitializeTotalCountLabel()
@@ -173,6 +176,8 @@ namespace ZenriTia
                 Size = new Size(150, 20),
                 DropDownStyle = ComboBoxStyle.DropDown,
             }; txtProductName.DisplayMember = "Name";
+            // Each row gets its own copy, so picking a product in one row leaves the others.
+            txtProductName.DataSource = new List<Product>(proformattedList);
             txtProductName.ValueMember = "DocId";
             txtProductName.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
             txtProductName.AutoCompleteSource = AutoCompleteSource.ListItems;
@@ -544,7 +549,7 @@ namespace ZenriTia
                 data["status"] = loginDetails.status;
                 data["meeting_conversation"] = loginDetails.meeting_conversation;
                 data["order_details"] = loginDetails.order_details;
-                data["image"] = loginDetails.image;
+                data["image"] = JsonConvert.SerializeObject(loginDetails.image);
                 // Both timestamps use the local clock and are formatted separately, so they can
                 // differ if the seconds roll over between the two calls.
                 data["date_at"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
@@ -577,10 +582,22 @@ namespace ZenriTia
                 data["address"] = loginDetails.address;
                 data["status"] = loginDetails.status;
                 data["meeting_conversation"] = loginDetails.meeting_conversation;
-                data["image"] = loginDetails.image;
+                data["image"] = JsonConvert.SerializeObject(loginDetails.image);
                 data["date_at"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
                 data["update_at"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             }
+            try
+            {
+                await sqlService.ManageDeliveries("add", data);
+            }
+            catch (Exception ex)
+            {
+                AppErrorHandler.HandleError("submitting delivery details", GlobalMsgs.MSG_DELIVERY_ADD_ERROR, "UCAddDelivery_btnAddDeliveryClick", ex, true);
+                panel_bottom.Controls.Remove(loader);
+                btnAddDelivery.Visible = true;
+                return;
+            }
+
             var deviceIds = GlobalCache.GetDeviceIdsByUserType("Admin");
 
             // The notification is sent only when admin device ids are cached. Otherwise the send

@@ -13,8 +13,10 @@ namespace ZenriTia
     public partial class UCAddGodownIn : UserControl
     {
         private SQLiteService sqlLiteService;
+        private readonly MySqlService sqlService = new MySqlService();
         Globals globals;
         private int rowCount;
+        private List<Product> proformattedList;
         private Panel dynamicPanel;
         private bool isPanelCreated;
 
@@ -36,9 +38,12 @@ namespace ZenriTia
 
         private void ShowSupplierData()
         {
+            txtDropSupplier.DisplayMember = "Name";
+            txtDropSupplier.Items.AddRange(GlobalCache.GetSuppliers());
         }
         private void ShowProductData()
         {
+            proformattedList = GlobalCache.GetActiveProducts();
         }
         private void InitializeTotalCountLabel()
         {
@@ -95,6 +100,8 @@ namespace ZenriTia
 
                 DropDownStyle = ComboBoxStyle.DropDown
             };
+            // Each row gets its own copy, so picking a product in one row leaves the others.
+            txtProductName.DataSource = new List<Product>(proformattedList);
             txtProductName.DisplayMember = "Name";
             txtProductName.ValueMember = "DocId";
             txtProductName.AutoCompleteMode = AutoCompleteMode.SuggestAppend;
@@ -307,8 +314,21 @@ namespace ZenriTia
             jsonObject["godowner_name"] = godownData.godowner_name ?? "null";
             jsonObject["godown_type"] = godownData.godown_type ?? "null";
             jsonObject["status"] = godownData.status;
+            jsonObject["product_detail"] = godownData.products;
             jsonObject["update_at"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
             jsonObject["date_at"] = DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
+
+            try
+            {
+                await sqlService.ManageGodown("add", jsonObject);
+            }
+            catch (Exception ex)
+            {
+                AppErrorHandler.HandleError("saving the Godown In entry", GlobalMsgs.MSG_RUNNING_OPS_ERROR, "UCAddGodownIn_btnAddGodownIn_Click", ex, true);
+                panel_bottom.Controls.Remove(loaderControl);
+                btnAddGodownIn.Visible = true;
+                return;
+            }
 
             // A push notification is sent only when at least one admin device id is cached.
             // Otherwise the absence is just logged.

@@ -9,6 +9,7 @@ namespace ZenriTia
     public partial class UCAddGodownOut : UserControl
     {
         private SQLiteService sqlLiteService;
+        private readonly MySqlService sqlService = new MySqlService();
         private Globals globals;
         private int rowCount = 0;
         private Panel dynamicPanel;
@@ -70,11 +71,14 @@ namespace ZenriTia
        
         private void ShowSellerData()
         {
+            txtDropSeller.DisplayMember = "Name";
+            txtDropSeller.Items.AddRange(GlobalCache.GetSuppliers());
         }
 
 
         private void ShowProductData()
         {
+            proformattedList = GlobalCache.GetActiveProducts();
         }
 
         private void InitializeTotalCountLabel()
@@ -333,9 +337,25 @@ namespace ZenriTia
                         { "customer_name", values.customer_name ?? "null" },
                         { "status", values.status },
                         { "godown_type", values.godown_type },
+                        { "godowner_name", values.entry_user },
+                        { "product_detail", values.product_detail },
+                        { "customer_detail", values.customer_details },
+                        { "invoice", values.invoice_no },
                         { "update_at", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") },
                         { "date_at", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss") }
                     };
+
+                    try
+                    {
+                        await sqlService.ManageGodown("add", updateData);
+                    }
+                    catch (Exception ex)
+                    {
+                        AppErrorHandler.HandleError("saving the Godown Out entry", GlobalMsgs.MSG_RUNNING_OPS_ERROR, "UCAddGodownOut_btnAddGodownOut_Click", ex, true);
+                        panel_bottom.Controls.Remove(loaderControl);
+                        btnAddGodownOut.Visible = true;
+                        return;
+                    }
 
                     // The notification is sent only to devices registered for the "Admin" user
                     // type. When none exist, the event is only logged.

@@ -12,6 +12,7 @@ namespace ZenriTia
     public partial class UCDelivery : UserControl
     {
         private readonly SQLiteService sqlLiteService;
+        private readonly MySqlService sqlService = new MySqlService();
         private readonly MainForm mainForm;
 
         public UCDelivery(MainForm form)
@@ -38,6 +39,35 @@ namespace ZenriTia
 
             try
             {
+                int totalCount = await sqlService.GetTotalRecordCount("tbl_deliveries", whereCondition);
+                int offset = (pageNumber - 1) * 50;
+                var deliveries = await sqlService.GetSqlDataWithOrderByAndLimit("tbl_deliveries", "*", whereCondition, "date_at", false, 50, offset);
+
+                if (deliveries.Count > 0)
+                {
+                    int serial = offset + 1;
+                    foreach (var delivery in deliveries)
+                    {
+                        dataGridViewDelivery.Rows.Add(delivery["delivery_id"], serial++,
+                            GeneralFunctions.GetStrValueOrNA(delivery, "customer_name"),
+                            GeneralFunctions.GetStrValueOrNA(delivery, "mobile"),
+                            GeneralFunctions.GetStrValueOrNA(delivery, "email"),
+                            GeneralFunctions.GetStrValueOrNA(delivery, "meeting_conversation"),
+                            GeneralFunctions.GetStrValueOrNA(delivery, "address"),
+                            GeneralFunctions.FormatSQLDate(delivery["date_at"]));
+                    }
+                    string rangeText = $"Showing : {offset + 1} - {offset + deliveries.Count} of {totalCount} records";
+                    mainForm.UpdateLabelText("delivery", rangeText, pageNumber, (int)Math.Ceiling((double)totalCount / 50), whereCondition);
+                }
+                else
+                {
+                    mainForm.HidePagination();
+                    GlobalMsgs.ShowMessageBox("NoDataFound", "");
+                }
+            }
+            catch (Exception ex)
+            {
+                AppErrorHandler.HandleError("loading delivery data", GlobalMsgs.MSG_LISTING_ERROR, "UCDelivery_LoadDeliveryData", ex, true);
             }
             finally
             {
@@ -145,8 +175,16 @@ namespace ZenriTia
             FetchLoadSalesCustomers();
         }
 
-        private void FetchLoadSalesCustomers()
+        private async void FetchLoadSalesCustomers()
         {
+            try
+            {
+                await GlobalCache.LoadPartiesAsync();
+            }
+            catch (Exception ex)
+            {
+                AppErrorHandler.HandleError("loading the shopkeepers", GlobalMsgs.MSG_FETCH_DATA_ERROR, "UCDelivery_FetchLoadSalesCustomers", ex, false);
+            }
         }
     }
 }

@@ -79,7 +79,7 @@ namespace ZenriTia
         /// </summary>
         private void AddContactRow(ContactInfo contact)
         {
-            var row = new ContactRowControl { PartyId = partyId, Width = flowPanelContacts.ClientSize.Width - 25 };
+            var row = new ContactRowControl { PartyId = partyId };
             row.ContactName = contact.Name;
             row.Mobile = contact.Mobile;
             row.IsPrimary = contact.IsPrimary;
@@ -94,6 +94,8 @@ namespace ZenriTia
                 }
             };
             flowPanelContacts.Controls.Add(row);
+            // Set after adding, as the row rescales to the font it takes from the panel.
+            row.Width = flowPanelContacts.ClientSize.Width - 25;
             RefreshRowButtons();
         }
 

@@ -13,6 +13,7 @@ namespace ZenriTia
     public partial class UCGodown : UserControl
     {
         SQLiteService sqlLiteService;
+        private readonly MySqlService sqlService = new MySqlService();
         private MainForm mainForm;
         public UCGodown(MainForm form)
         {
@@ -33,12 +34,84 @@ namespace ZenriTia
             dataGridViewGodown.Rows.Clear();
             try
             {
-              
+                int totalCount = await sqlService.GetTotalRecordCount("tbl_godown", whereCondition);
+                int offset = (pageNumber - 1) * 50;
+                var godownData = await sqlService.GetSqlDataWithOrderByAndLimit("tbl_godown", "*", whereCondition, "date_at", false, 50, offset);
+
+                if (godownData.Count > 0)
+                {
+                    int serial = offset + 1;
+                    foreach (var row in godownData)
+                    {
+                        var godown = ProcessGodownDocument(row);
+                        dataGridViewGodown.Rows.Add(godown["godown_id"], serial++,
+                            GeneralFunctions.GetStrValueOrNA(godown, "seller_name"),
+                            GeneralFunctions.GetStrValueOrNA(godown, "customer_name"),
+                            GeneralFunctions.GetStrValueOrNA(godown, "product"),
+                            GeneralFunctions.GetStrValueOrNA(godown, "quantity"),
+                            GeneralFunctions.GetStrValueOrNA(godown, "godown_type"),
+                            GeneralFunctions.GetStrValueOrNA(godown, "status"),
+                            GeneralFunctions.GetStrValueOrNA(godown, "godowner_name"),
+                            GeneralFunctions.FormatSQLDate(godown["date_at"]));
+                    }
+                    string rangeText = $"Showing : {offset + 1} - {offset + godownData.Count} of {totalCount} records";
+                    mainForm.UpdateLabelText("godown", rangeText, pageNumber, (int)Math.Ceiling((double)totalCount / 50), whereCondition);
+                }
+                else
+                {
+                    mainForm.HidePagination();
+                    GlobalMsgs.ShowMessageBox("NoDataFound", "");
+                }
+            }
+            catch (Exception ex)
+            {
+                AppErrorHandler.HandleError("loading godown data", GlobalMsgs.MSG_LISTING_ERROR, "UCGodown_LoadGodownData", ex, true);
             }
             finally
             {
                 // The loader is hidden even when loading throws.
                 loaderForm.Hide();
+            }
+        }
+
+        /// <summary>
+        /// The record is found by its id alone; sellerId is the signed-in user. Null when the
+        /// record cannot be read.
+        /// </summary>
+        public async Task<GodownDetailsResponse> GetGodownDetailsAsync(string sellerId, string documentId)
+        {
+            try
+            {
+                var records = await sqlService.GetGodownData(documentId);
+                // Empty columns are left out, so the details screen skips them.
+                return records.Count == 0 ? null : new GodownDetailsResponse
+                {
+                    res = records[0].Where(kv => kv.Value != null).ToDictionary(kv => kv.Key, kv => kv.Value)
+                };
+            }
+            catch (Exception ex)
+            {
+                AppErrorHandler.HandleError("fetching godown details", GlobalMsgs.MSG_FETCH_DATA_ERROR, "UCGodown_GetGodownDetailsAsync", ex, false);
+                return null;
+            }
+        }
+
+        /// <summary>
+        /// Puts the shopkeeper named as the record's customer in GlobalServerSpace.customerRes;
+        /// null when there is none, as for a Godown In entry.
+        /// </summary>
+        public async Task FetchAndDisplayGodownDetailsCustomerAsync(string documentId, string documentType)
+        {
+            GlobalServerSpace.customerRes = null;
+            try
+            {
+                var records = await sqlService.GetGodownData(documentId);
+                string customerName = records.FirstOrDefault()?["customer_name"]?.ToString();
+                GlobalServerSpace.customerRes = (await sqlService.GetPartyData(customerName, "name")).FirstOrDefault();
+            }
+            catch (Exception ex)
+            {
+                AppErrorHandler.HandleError("fetching the godown customer", GlobalMsgs.MSG_FETCH_DATA_ERROR, "UCGodown_FetchAndDisplayGodownDetailsCustomerAsync", ex, false);
             }
         }
 
@@ -184,9 +257,16 @@ namespace ZenriTia
         {
           FetchLoadSalesCustomers();
         }
-        private void FetchLoadSalesCustomers()     
+        private async void FetchLoadSalesCustomers()     
         {
-         
+            try
+            {
+                await GlobalCache.LoadPartiesAsync();
+            }
+            catch (Exception ex)
+            {
+                AppErrorHandler.HandleError("loading the shopkeepers", GlobalMsgs.MSG_FETCH_DATA_ERROR, "UCGodown_FetchLoadSalesCustomers", ex, false);
+            }
         }
     }
 }

@@ -40,7 +40,8 @@ namespace ZenriTia
             lblAddedBy = AddRow("Added By :", 8);
             lblDateAt = AddRow("Date Added :", 9);
             lblReason = AddRow("Reason :", 10);
-            lblReason.MaximumSize = new Size(310, 60);
+            lblReason.AutoSize = false;
+            lblReason.Size = new Size(310, 60);
 
             groupBoxImages = new GroupBox { Text = "Return Images", Location = new Point(10, 380), Size = new Size(489, 190) };
             lblImgCountCaption = new BunifuLabel { Text = "Images :", Location = new Point(15, 22) };

@@ -118,7 +118,8 @@ public class BunifuTextBox : UserControl
     {
         base.OnTextChanged(e);
         UpdateHint();
-        TextChange?.Invoke(this, e);
+        // Handlers read the text through the inner TextBox they get as sender.
+        TextChange?.Invoke(box, e);
     }
 
     protected override void OnCreateControl()
