@@ -87,6 +87,10 @@ CREATE TABLE IF NOT EXISTS tbl_product_reviews (
   review_id INT AUTO_INCREMENT PRIMARY KEY, product_id INT, complaint_id INT,
   date_at DATETIME NOT NULL DEFAULT CURRENT_TIMESTAMP, KEY (product_id), KEY (complaint_id)
 ) DEFAULT CHARSET = utf8mb4;
+-- The review written by UCReviewForm.
+ALTER TABLE tbl_product_reviews ADD COLUMN IF NOT EXISTS customer_name VARCHAR(150),
+  ADD COLUMN IF NOT EXISTS customer_mobile VARCHAR(20), ADD COLUMN IF NOT EXISTS rating TINYINT,
+  ADD COLUMN IF NOT EXISTS review TEXT, ADD COLUMN IF NOT EXISTS user_id INT;
 
 CREATE TABLE IF NOT EXISTS tbl_returns (
   return_id INT AUTO_INCREMENT PRIMARY KEY, customer_name VARCHAR(150), customer_phone VARCHAR(20),

@@ -18,16 +18,14 @@ fi
 
 passed=0; failed=0
 for dll in tests/*/bin/Debug/*.Tests.dll; do
-    out=$(cd "$(dirname "$dll")" && xvfb-run -a mono "$runner" "$(basename "$dll")" -noshadow 2>&1)
-    echo "$out"
-    line=$(echo "$out" | grep -E "Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+" | tail -1)
-    if [ -z "$line" ]; then failed=$((failed + 1)); continue; fi
-    total=$(echo "$line" | sed -E 's/.*Total: ([0-9]+).*/\1/')
-    errors=$(echo "$line" | sed -E 's/.*Errors: ([0-9]+).*/\1/')
-    fails=$(echo "$line" | sed -E 's/.*Failed: ([0-9]+).*/\1/')
-    skipped=$(echo "$line" | sed -E 's/.*Skipped: ([0-9]+).*/\1/')
-    passed=$((passed + total - fails - skipped))
-    failed=$((failed + fails + errors))
+    out=$(cd "$(dirname "$dll")" && xvfb-run -a mono "$runner" "$(basename "$dll")" -noshadow -verbose 2>&1)
+    echo "$out" | grep -v "\[STARTING\]\|\[FINISHED\]"
+    # Counted per test, so that a crash of Mono after the last test still leaves the counts.
+    finished=$(echo "$out" | grep -c "\[FINISHED\]")
+    fails=$(echo "$out" | grep -c "\[FAIL\]")
+    passed=$((passed + finished - fails))
+    failed=$((failed + fails))
+    echo "$out" | grep -q "^  Finished: " || failed=$((failed + 1))
 done
 [ -n "$servers" ] && kill "$servers" 2>/dev/null
 echo "$passed passed, $failed failed"

@@ -490,7 +490,8 @@ namespace ZenriTia
 
                 // Integer division drops fractions. For example, 30% of 733 gives 219, and the
                 // leftover pixels go only to the fill column.
-                int colWidth = (panelWidth * columnWidthPercents[i]) / 100;
+                // Held at MinimumWidth, as .NET does; Mono throws below it.
+                int colWidth = Math.Max((panelWidth * columnWidthPercents[i]) / 100, dataGridView.Columns[i].MinimumWidth);
                 dataGridView.Columns[i].Width = colWidth;
                 totalAssignedWidth -= colWidth;
             }

@@ -49,8 +49,7 @@ namespace ZenriTia
                 ["godown_out"] = ("Godown Out", "godown", () => new UCAddGodownOut()),
                 ["track_history"] = ("Track History", null, () => new UCTrackHistory()),
                 ["master_edit_complaint"] = (null, null, CreateMasterEditComplaint),
-                // Its screen comes with the invoice editing; until then the key shows nothing.
-                ["master_edit_invoice"] = (null, null, () => null),
+                ["master_edit_invoice"] = (null, null, CreateMasterEditInvoice),
             };
 
             foreach (var screen in screens.Where(s => s.Value.Title != null))
@@ -73,6 +72,7 @@ namespace ZenriTia
                 ("Add Forum", helper.CreateAddForumForm),
                 ("Delete Forum", helper.CreateDeleteForumForm),
                 ("Assign Forum Users", helper.AssignForumUsersForm),
+                ("Add Product", async () => { togglePanelMain("products"); await ((UCProducts)activeView).ShowFullDetailsDialog("", "", ""); }),
                 ("Add Product Colour", helper.CreateAddColorForm),
                 ("Invoice Settings", () => { using (var settings = new InvoiceSettings()) settings.ShowDialog(this); }),
             };
@@ -87,6 +87,7 @@ namespace ZenriTia
             Text = $"ZenriTia CRM - Version {GeneralFunctions.GetAppVersion()}";
             lblUser.Text = $"{Globals.LoggedInUserName} ({Globals.CurrentUser.UserType})";
             togglePanelMain("dashboard");
+            await new ChatService(this).ShowUnreadTotal(btnChats);
             try
             {
                 // Notices start after the newest log, so older entries are not announced.
@@ -124,19 +125,23 @@ namespace ZenriTia
                 return;
             }
 
-            if (userControl == "complaints" && whereCondition == null)
+            if (userControl == "complaints" && whereCondition == null && !string.IsNullOrEmpty(Globals.QueryString))
             {
-                // A dashboard tile's filter applies once; the next opening shows all complaints.
+                // A dashboard tile's filter applies once; the next opening goes through the filter.
                 whereCondition = "WHERE 1" + Globals.QueryString;
                 Globals.QueryString = string.Empty;
             }
             currentPage = 1;
             currentWhere = whereCondition ?? "WHERE 1";
 
-            // A list loads its first page after its own Load handler has prepared the grid.
+            // A list loads its first page after its own Load handler has prepared the grid. The
+            // delivery, godown and (without a given condition) complaints lists open through their
+            // filter, which keeps a Delivery user, a Godowner or a Technician to their own rows.
             if (activeView is UserControl list && LoadOf(list) is { } load)
             {
-                list.Load += async (s, e) => await load(1, currentWhere);
+                Func<Task> first = list is UCDelivery || list is UCGodown || (list is UCComplaints && whereCondition == null)
+                    ? () => FilterOf(list)("") : () => load(1, currentWhere);
+                list.Load += async (s, e) => await first();
             }
             activeView.Dock = DockStyle.Fill;
             panelMain.Controls.Add(activeView);
@@ -145,6 +150,13 @@ namespace ZenriTia
         private Control CreateMasterEditComplaint()
         {
             var masterEdit = new UCMasterEditComplaint(Globals.RecentComplaintId, this);
+            masterEdit.EditEvent += HandleEditEvent;
+            return masterEdit;
+        }
+
+        private Control CreateMasterEditInvoice()
+        {
+            var masterEdit = new UCMasterEditInvoice(Globals.RecentInvoiceId, this);
             masterEdit.EditEvent += HandleEditEvent;
             return masterEdit;
         }

@@ -2751,6 +2751,13 @@ namespace ZenriTia
                     whereCondition = "WHERE 1 AND (name LIKE '%" + searchTerm + "%')";
                     break;
 
+                case "invoices":
+                    whereCondition = "WHERE 1 AND (invoice_no LIKE '%" + searchTerm + "%'";
+                    whereCondition += " OR order_no LIKE '%" + searchTerm + "%'";
+                    whereCondition += " OR party_name LIKE '%" + searchTerm + "%'";
+                    whereCondition += " OR party_mobile LIKE '%" + searchTerm + "%')";
+                    break;
+
                 case "parties":
                     string searchPattern = "\"Mobile\"\\s*:\\s*\"" + searchTerm + "\"";
                     whereCondition = "WHERE 1 AND (name LIKE '%" + searchTerm + "%'";

@@ -415,7 +415,7 @@ namespace ZenriTia
                 {
                     // The lock is released before switching to the master edit page, and the flag
                     // tells the finally block not to release it a second time.
-                    await lockManager.ReleaseLockAsync(complaintId, "complaints"); isLockReleased = true;
+                    isLockReleased = true; await lockManager.ReleaseLockAsync(complaintId, "complaints");
                     mainForm.togglePanelMain("master_edit_complaint", null);
                 };
                 Form dialogForm = DialogFactory.CreateDialog("Edit / View Complaint Details", "665x685", false);

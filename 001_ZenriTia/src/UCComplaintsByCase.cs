@@ -87,10 +87,7 @@ namespace ZenriTia
 
                         int complaintCaseID_Int;
                         int.TryParse(complaintCaseID, out complaintCaseID_Int);
-                        // Values go in the order of the designer's column list (case_id … status),
-                        // 13 columns; passing complaintCount makes 14, which the grid accepts only
-                        // while it has columns to hold it, so keep this order in step with the
-                        // designer.
+                        // Values go in the order of the designer's 13 columns (case_id … status).
                         dtGdViewComplaintsByCase.Rows.Add(
                             complaintCaseID,
                             complaintsDate,
@@ -104,8 +101,7 @@ namespace ZenriTia
                             complaintIssue,
                             complaintAssignTo,
                             complaintAssignedDate,
-                            compStatus,
-                            complaintCount
+                            compStatus
                         );
                         rowIndex++;
                     }

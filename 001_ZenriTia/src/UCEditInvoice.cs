@@ -113,8 +113,7 @@ namespace ZenriTia
         }
 
         /// <summary>
-        /// After a payment is saved the screen shows the new balance and the invoice list its new
-        /// payment status.
+        /// After a save the screen shows the new figures and the invoice list reloads its page.
         /// </summary>
         private async Task RefreshAndNotifyAsync()
         {
@@ -148,12 +147,13 @@ namespace ZenriTia
                 GlobalMsgs.ShowMessageBox("ValidationError", "Please enter Payment Amount.");
                 return;
             }
-            if (!decimal.TryParse(txtAmount.Text, out decimal amount) || amount <= 0)
+            if (!decimal.TryParse(txtAmount.Text, out decimal amount))
             {
                 GlobalMsgs.ShowMessageBox("ValidationError", "Invalid Payment Amount entered");
                 return;
             }
-            if (amount > balance)
+            // The payment edit form's rule: a balance of 0 sets no cap.
+            if (balance > 0 && amount > balance)
             {
                 GlobalMsgs.ShowMessageBox("GeneralError", "Payment cannot be greater than balance amount.");
                 return;

@@ -126,10 +126,6 @@ namespace ZenriTia
         private async void btnUpdate_Click(object sender, EventArgs e)
         {
             var errors = new List<string>();
-            if (string.IsNullOrWhiteSpace(txtName.Text))
-            {
-                errors.Add("- Please enter Shopkeeper Name.");
-            }
             int rowNumber = 1;
             foreach (var row in ContactRows)
             {

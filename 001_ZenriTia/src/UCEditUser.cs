@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 
@@ -67,27 +66,13 @@ namespace ZenriTia
             string email = txtEmail.Text.Trim();
             string mobile = txtMobile.Text.Trim();
             var errors = new List<string>();
-            if (string.IsNullOrWhiteSpace(txtFirstName.Text))
-                errors.Add("- Please enter First Name");
-            if (email.Length == 0)
-                errors.Add("- Please enter Email");
-            if (!Regex.IsMatch(mobile, @"^\d{10}$"))
-                errors.Add("- Mobile Number must be 10 digits");
-            if (txtPassword.Text.Length == 0)
-                errors.Add("- Please enter Password");
-            if (drpDownUserType.SelectedItem == null)
-                errors.Add("- Please select User Type");
-
             btnUpdate.Enabled = false;
             try
             {
-                if (errors.Count == 0)
-                {
-                    if (await sqlService.CheckUserEmailOrPhone("email", email, userId))
-                        errors.Add($"- The Email \"{email}\" is already used by another user");
-                    if (await sqlService.CheckUserEmailOrPhone("mobile", mobile, userId))
-                        errors.Add($"- The Mobile Number \"{mobile}\" is already used by another user");
-                }
+                if (await sqlService.CheckUserEmailOrPhone("email", email, userId))
+                    errors.Add($"- The Email \"{email}\" is already used by another user");
+                if (await sqlService.CheckUserEmailOrPhone("mobile", mobile, userId))
+                    errors.Add($"- The Mobile Number \"{mobile}\" is already used by another user");
                 if (errors.Count > 0)
                 {
                     GlobalMsgs.ShowMessageBox("ValidationError", string.Join("\n", errors));

@@ -292,7 +292,7 @@ namespace ZenriTia
                     SetTextAndReadonly(txtBoxPinCode, record, "pin_code");
 
                     // Get customerId separately
-                    if (record.TryGetValue("id", out object customerIdObj))
+                    if (record.TryGetValue("customer_id", out object customerIdObj))
                     {
                         customerId = customerIdObj?.ToString();
                     }

@@ -62,21 +62,21 @@ namespace ZenriTia
                 {
                     txtAssignDate.Format = DateTimePickerFormat.Custom;
                     txtAssignDate.CustomFormat = "dd-MM-yyyy HH:mm:ss";
-                    txtAssignDate.Text = complaint.AssignDate.ToString();
+                    txtAssignDate.Value = complaint.AssignDate.Value;
                 }
 
                 if (GeneralFunctions.FormatSQLDate(complaint.ResolveDate) != "N/A")
                 {
                     txtResolveDate.Format = DateTimePickerFormat.Custom;
                     txtResolveDate.CustomFormat = "dd-MM-yyyy HH:mm:ss";
-                    txtResolveDate.Text = complaint.ResolveDate.ToString();
+                    txtResolveDate.Value = complaint.ResolveDate.Value;
                 }
 
                 if (GeneralFunctions.FormatSQLDate(complaint.CloseDate) != "N/A")
                 {
                     txtCloseDate.Format = DateTimePickerFormat.Custom;
                     txtCloseDate.CustomFormat = "dd-MM-yyyy HH:mm:ss";
-                    txtCloseDate.Text = complaint.CloseDate.ToString();
+                    txtCloseDate.Value = complaint.CloseDate.Value;
                 }
 
                 txtCustomerName.Text = complaint.CustomerName;

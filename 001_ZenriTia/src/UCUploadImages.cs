@@ -294,7 +294,7 @@ namespace ZenriTia
                 if (image == null)
                     return;
 
-                container.Invoke(new Action(() =>
+                new Action(() => // already on the UI thread: Invoke throws while Mono has not yet made the handle
                 {
                     container.Controls.Remove(loader);
 
@@ -311,13 +311,13 @@ namespace ZenriTia
                     container.Controls.Add(pictureBox);
                     // Brought to front so the remove button stays usable where they overlap.
                     pictureBox.BringToFront();
-                }));
+                })();
             }
             catch
             {
                 // On a download failure, a gray box replaces the placeholder, matching
                 // AddThumbnail's broken-image look.
-                container.Invoke(new Action(() =>
+                new Action(() =>
                 {
                     container.Controls.Remove(loader);
 
@@ -333,7 +333,7 @@ namespace ZenriTia
 
                     container.Controls.Add(pictureBox);
                     pictureBox.BringToFront();
-                }));
+                })();
 
             }
         }

@@ -128,11 +128,21 @@ public class BunifuTextBox : UserControl
         PerformLayout();
     }
 
+    // Read once per font: Mono may lay a form out again from the finalizer, when its fonts are gone.
+    private int textHeight;
+    private int TextHeight => textHeight > 0 ? textHeight : (textHeight = box.PreferredHeight);
+
+    protected override void OnFontChanged(EventArgs e)
+    {
+        base.OnFontChanged(e);
+        textHeight = box.PreferredHeight;
+    }
+
     protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
     {
         if (AutoSizeHeight && !box.Multiline)
         {
-            height = Math.Max(height, box.PreferredHeight + Padding.Vertical + 2 * BorderThickness + 2);
+            height = Math.Max(height, TextHeight + Padding.Vertical + 2 * BorderThickness + 2);
         }
         base.SetBoundsCore(x, y, width, height, specified);
     }
@@ -151,7 +161,7 @@ public class BunifuTextBox : UserControl
         }
         else
         {
-            box.SetBounds(r.Left + TextMarginLeft, r.Top + (r.Height - box.PreferredHeight) / 2, width, box.PreferredHeight);
+            box.SetBounds(r.Left + TextMarginLeft, r.Top + (r.Height - TextHeight) / 2, width, TextHeight);
         }
         hint.Bounds = box.Multiline ? box.Bounds : new Rectangle(box.Left, r.Top, width, r.Height);
         hint.TextAlign = box.Multiline ? ContentAlignment.TopLeft : ContentAlignment.MiddleLeft;

@@ -1,0 +1,432 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Bunifu.UI.WinForms;
+using Xunit;
+
+namespace ZenriTia.Tests
+{
+    /// <summary>Complaints: list, add, edit, master edit, review and SMS logs (rows 96xx, mobiles 96000000xx).</summary>
+    public class ComplaintTests : IDisposable
+    {
+        private const string Log = "/work/main/stubs-data/backend-requests.log";
+        private readonly long logStart = File.Exists(Log) ? new FileInfo(Log).Length : 0;
+
+        public ComplaintTests()
+        {
+            Dispose();
+            Db.Exec("REPLACE INTO tbl_users (user_id, first_name, last_name, email, password, user_type, status, device_id, pc_use_status) VALUES " +
+                "(9601, 'Six', 'Admin', 't6admin@zenritia.local', 'T6@123', 'Admin', 1, 't6-admin-token', 0), " +
+                "(9602, 'Tara', 'Sixer', 't6tech@zenritia.local', 'T6@123', 'Technician', 1, 't6-tech-token', 1)");
+            Db.Exec("INSERT INTO tbl_customers (customer_id, name, mobile, house_no, area, city, state, pin_code) " +
+                "VALUES (9600, 'Asha Six', '9600000001', '12 B', 'Sector 6', 'Noida', 'Uttar Pradesh', '201301')");
+        }
+
+        public void Dispose()
+        {
+            string mine = "SELECT complaint_id FROM tbl_complaints WHERE customer_mobile LIKE '96000000%'";
+            Db.Exec($"DELETE FROM tbl_complaint_logs WHERE complaint_id IN ({mine})");
+            Db.Exec($"DELETE FROM tbl_sms_logs WHERE complaint_id IN ({mine})");
+            Db.Exec($"DELETE FROM tbl_product_reviews WHERE complaint_id IN ({mine})");
+            Db.Exec($"DELETE FROM tbl_edit_locks WHERE lock_module = 'complaints' AND entity_id IN ({mine})");
+            Db.Exec("DELETE FROM tbl_complaints WHERE customer_mobile LIKE '96000000%'");
+            Db.Exec("DELETE FROM tbl_customers WHERE mobile LIKE '96000000%'");
+            Db.Exec("DELETE FROM tbl_pc_notifications WHERE message LIKE '%XX00000096%' OR message LIKE '%Tara Sixer%'");
+            Db.Exec("DELETE FROM tbl_users WHERE user_id IN (9601, 9602)");
+        }
+
+        private static void Seed(int id, string mobile = "9600000001", string caseId = null, int status = 0)
+        {
+            if (mobile != "9600000001")
+                Db.Exec("INSERT INTO tbl_customers (customer_id, name, mobile, house_no, area, city, state, pin_code) " +
+                    "VALUES (@id, 'Asha Six', @mobile, '12 B', 'Sector 6', 'Noida', 'Uttar Pradesh', '201301')", "@id", id, "@mobile", mobile);
+            Db.Exec("INSERT INTO tbl_complaints (complaint_id, case_id, customer_id, customer_name, customer_mobile, customer_address, " +
+                "pin_code, shop_name, complaint_by, issue_details, product_id, product, status, send_customer_sms, added_by, added_by_id, date_at) " +
+                "VALUES (@id, @case, IF(@mobile = '9600000001', 9600, @id), 'Asha Six', @mobile, '12 B, Sector 6', '201301', 'T6 Shop', 'Customer', 'No water', 1, " +
+                "'RO WATER PURIFIER', @status, 1, 'Admin User', 1, NOW() - INTERVAL @id SECOND)",
+                "@id", id, "@case", caseId ?? "XX000000" + id, "@mobile", mobile, "@status", status);
+        }
+
+        private static void SeedLogAndSms(int id, string mobile)
+        {
+            Db.Exec("INSERT INTO tbl_complaint_logs (complaint_id, user_id, status, action_taken, action_notes) VALUES (@id, 1, 'Open', 'Complaint registered', 'T6 note')", "@id", id);
+            Db.Exec("INSERT INTO tbl_sms_logs (complaint_id, complaint_logid, mobile, case_type, status, response_data, date_at) " +
+                "SELECT @id, MAX(log_id), @m, 'generate', 'success', '{\"return\":true,\"request_id\":\"t6req\"}', NOW() + INTERVAL 1 DAY " +
+                "FROM tbl_complaint_logs WHERE complaint_id = @id", "@id", id, "@m", mobile);
+        }
+
+        private static async Task<(UCComplaints, Form, UCEditComplaint)> EditAsync(MainForm main, string mobile)
+        {
+            var list = await ListAsync(main, $"WHERE customer_mobile = '{mobile}'");
+            var dialogs = new List<Form>();
+            Ui.OnDialog = dialogs.Add;
+            CellClick(list, Act, Grid(list), "edit_act");
+            await Ui.Until(() => dialogs.Count > 0);
+            var edit = Ui.All<UCEditComplaint>(dialogs[0]).Single();
+            await Ui.Until(() => F<BunifuLabel>(edit, "lblCaseId").Text.StartsWith(": XX"));
+            return (list, dialogs[0], edit);
+        }
+
+        private static long Locks(int id) => (long)Db.Scalar("SELECT COUNT(*) FROM tbl_edit_locks WHERE lock_module = 'complaints' AND entity_id = @id", "@id", id.ToString());
+
+        private static void SelectStatus(UCEditComplaint edit, string text)
+        {
+            var status = F<ComboBox>(edit, "txtdropDownStatus");
+            status.SelectedIndex = status.Items.Cast<object>().ToList().FindIndex(i => i.ToString().Contains($"Text = {text},"));
+        }
+
+        private static string Backend() => File.Exists(Log) ? File.ReadAllText(Log) : "";
+        private string NewBackend() => Backend().Substring((int)Math.Min(logStart, Backend().Length));
+
+        private static async Task<UCComplaints> ListAsync(MainForm main, string where = null)
+        {
+            main.togglePanelMain("complaints", where);
+            var list = (UCComplaints)F<Panel>(main, "panelMain").Controls[0];
+            await Ui.Until(() => Grid(list).Rows.Count > 0);
+            return list;
+        }
+
+        private static T F<T>(object owner, string name) => Ui.Field<T>(owner, name);
+        private static object Cell(UCComplaints list, string column) => Grid(list).Rows[0].Cells[column].Value;
+        private static void Click(object owner, string name) => Ui.Click(F<Control>(owner, name));
+
+        private static DataGridView Grid(UCComplaints list) => F<DataGridView>(list, "dataGridViewComplaints");
+
+        private const string Act = "dataGridViewComplaints_CellContentClick";
+
+        private static void CellClick(Control owner, string handler, DataGridView grid, string column, int row = 0) =>
+            Ui.Call(owner, handler, grid, new DataGridViewCellEventArgs(grid.Columns[column].Index, row));
+
+        [Fact]
+        public void List_Pages50_SortsByHeaderKeptInSettings_Searches_RefusesEmptySearch()
+        {
+            for (int id = 9600; id <= 9650; id++) Seed(id);
+            Ui.Run(async () =>
+            {
+                var main = await Session.OpenMainAsync();
+                var list = await ListAsync(main);
+                Ui.Call(F<UCSearch>(main, "ucSearch"), "performSearch", "T6 Shop");
+                await Ui.Until(() => F<Label>(main, "lblRange").Text.EndsWith("of 51 records") && Grid(list).Rows.Count == 50);
+                Assert.Equal("XX0000009600", Cell(list, "case_id"));
+                Click(main, "btnNext");
+                await Ui.Until(() => Grid(list).Rows.Count == 1);
+                Assert.Equal("XX0000009650", Cell(list, "case_id"));
+
+                var header = new DataGridViewCellMouseEventArgs(Grid(list).Columns["case_id"].Index, -1, 0, 0, new MouseEventArgs(MouseButtons.Left, 1, 0, 0, 0));
+                Ui.Call(list, "dataGridViewComplaints_ColumnHeaderMouseClick", Grid(list), header);
+                await Ui.Until(() => Grid(list).Rows.Count == 50);
+                Ui.Call(list, "dataGridViewComplaints_ColumnHeaderMouseClick", Grid(list), header);
+                await Ui.Until(() => Grid(list).Rows.Count == 50 && (string)Cell(list, "case_id") == "XX0000009650");
+                Assert.Equal("case_id||DESC", new SQLiteService().GetAppSetting(Globals.AppFilterSettings["sortColmnComplaints"]));
+
+                Ui.Call(F<UCSearch>(main, "ucSearch"), "performSearch", "");
+                Assert.Equal("Please enter a search term.", Ui.Messages.Last());
+            });
+        }
+
+        [Fact]
+        public void List_CasesOfAMobile_DeleteAfterYes_Export_Legend()
+        {
+            Seed(9660, "9600000060"); Seed(9661, "9600000060");
+            string file = Path.Combine(Path.GetTempPath(), "t6-export.xlsx");
+            File.Delete(file);
+            Ui.Run(async () =>
+            {
+                var main = await Session.OpenMainAsync();
+                var list = await ListAsync(main, "WHERE customer_mobile = '9600000060'");
+                Assert.Equal("2", Cell(list, "case_count"));
+                int cases = 0;
+                Ui.OnDialog = async f =>
+                {
+                    var grid = Ui.All<DataGridView>(f).Single();
+                    await Ui.Until(() => grid.Rows.Count > 1 || Ui.Messages.Count > 0);
+                    cases = grid.Rows.Count;
+                    f.Close();
+                };
+                CellClick(list, Act, Grid(list), "case_count");
+                Assert.Equal(2, cases);
+
+                Ui.OnDialog = f =>
+                {
+                    Ui.All<ComboBox>(f).First(c => c.Text.EndsWith(".xlsx")).Text = file;
+                    Ui.Click(Ui.All<Button>(f).First(b => b.Text.Contains("Save")));
+                };
+                Click(main, "btnExport");
+                await Ui.Until(() => File.Exists(file) && new FileInfo(file).Length > 0);
+                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
+                {
+                    var sheet = package.Workbook.Worksheets["ExportedData"];
+                    Assert.Equal(3, sheet.Dimension.Rows);
+                }
+
+                Click(main, "btnLegend");
+                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is LegendPopupForm && f.Visible);
+
+                Ui.Answer = DialogResult.No;
+                CellClick(list, Act, Grid(list), "del_act");
+                await Ui.Until(() => Ui.Messages.Count > 0);
+                Assert.Equal(2L, Db.Scalar("SELECT COUNT(*) FROM tbl_complaints WHERE customer_mobile = '9600000060'"));
+                Ui.Answer = DialogResult.Yes;
+                CellClick(list, Act, Grid(list), "del_act");
+                await Ui.Until(() => Ui.Messages.Last() == "Complaint deleted successfully." && Grid(list).Rows.Count == 1);
+                Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM tbl_complaints WHERE customer_mobile = '9600000060'"));
+            });
+        }
+
+        private static async Task<UCAddComplaint> AddFormAsync(MainForm main)
+        {
+            main.togglePanelMain("add_complaint");
+            var add = (UCAddComplaint)F<Panel>(main, "panelMain").Controls[0];
+            await Ui.Until(() => F<ComboBox>(add, "dropDownCity").Items.Count > 0);
+            return add;
+        }
+
+        private static void Text(Control owner, string field, string text) => F<BunifuTextBox>(owner, field).Text = text;
+
+        [Theory]
+        [InlineData("", "", "", "- Please enter either Customer Details or Shop Details")]
+        [InlineData("", "T6 Shop", "12345", "- Please enter a valid 10-digit Shop Mobile No.")]
+        [InlineData("Asha", "", "", "- Please select Warranty Type")]
+        [InlineData("Asha", "", "", "- Please enter a valid 6-digit Pin Code.")]
+        public void Add_RefusesAnIncompleteForm_ListingWhatIsMissing(string name, string shop, string shopPhone, string expected)
+        {
+            Ui.Run(async () =>
+            {
+                var add = await AddFormAsync(await Session.OpenMainAsync());
+                Text(add, "txtCustomerName", name);
+                Text(add, "txtShopName", shop);
+                Text(add, "txtBoxShopPhone", shopPhone);
+                Text(add, "txtBoxPinCode", "2013");
+                Click(add, "btnAddComplaint");
+                Assert.StartsWith("Please correct the following:", Ui.Messages.Single());
+                Assert.Contains(expected, Ui.Messages.Single().Split('\n'));
+            });
+            Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM tbl_complaints WHERE customer_mobile LIKE '96000000%'"));
+        }
+
+        [Fact]
+        public void Add_FillsCustomer_PicksProduct_SavesCaseLogSmsNotices()
+        {
+            Ui.Run(async () =>
+            {
+                Ui.Answer = DialogResult.OK;
+                var add = await AddFormAsync(await Session.OpenMainAsync());
+                Text(add, "txtMobile", "9600000001");
+                await Ui.Until(() => F<BunifuTextBox>(add, "txtCustomerName").Text == "Asha Six");
+                Assert.Equal("Noida", ((KeyValuePair<string, string>)F<ComboBox>(add, "dropDownCity").SelectedItem).Key);
+
+                var popup = F<ProductPopup>(add, "productPopup");
+                Text(add, "txtProduct", "water pur");
+                Assert.True(popup.Visible);
+                Assert.Contains("RO WATER PURIFIER", popup.ListBoxProducts.Items.Cast<string>());
+                Ui.Call(add, "ProductPopup_ItemSelected", "RO WATER PURIFIER");
+                Assert.False(popup.Visible);
+
+                Text(add, "txtIssueDetails", "Leaks at the tap");
+                F<ComboBox>(add, "dropDownWarranty").SelectedIndex = 0;
+                Assert.True(F<CheckBox>(add, "chkBoxSendSms").Checked);
+                Click(add, "btnAddComplaint");
+                await Ui.Until(() => Ui.Messages.Contains("Complaint added successfully.") && F<BunifuTextBox>(add, "txtMobile").Text == "");
+            });
+
+            var c = Db.Rows("SELECT * FROM tbl_complaints WHERE customer_mobile = '9600000001'").Single();
+            string caseId = (string)c["case_id"];
+            Assert.Matches($"^NO{DateTime.Today:yyMMdd}\\d{{4}}$", caseId);
+            Assert.Equal((9600, 1, "PC"), ((int)c["customer_id"], (int)c["product_id"], (string)c["complaint_source"]));
+            Assert.Equal("Open", Db.Scalar("SELECT status FROM tbl_complaint_logs WHERE complaint_id = @id", "@id", c["complaint_id"]));
+            Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM tbl_customers WHERE mobile = '9600000001'"));
+            var sms = Db.Rows("SELECT * FROM tbl_sms_logs WHERE complaint_id = @id", "@id", c["complaint_id"]).Single();
+            Assert.Equal(("success", "generate"), ((string)sms["status"], (string)sms["case_type"]));
+            Assert.Equal(2L, Db.Scalar("SELECT COUNT(DISTINCT user_id) FROM tbl_pc_notifications WHERE message LIKE @m AND user_id IN (1, 2)", "@m", $"%{caseId}%"));
+            Assert.True(Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM tbl_forum_messages m JOIN tbl_forums f ON f.forum_id = m.forum_id " +
+                "WHERE f.name = 'Technician Forum' AND m.message = @m", "@m", $"Complaint No. {caseId} has been registered successfully!!")) > 0);
+            Assert.Contains("\"numbers\":\"9600000001\"", NewBackend());
+            Assert.Contains("t6-admin-token", NewBackend());
+            Db.Exec("DELETE FROM tbl_forum_messages WHERE message LIKE @m", "@m", $"%{caseId}%");
+            Db.Exec("DELETE FROM tbl_pc_notifications WHERE message LIKE @m", "@m", $"%{caseId}%");
+        }
+
+        [Fact]
+        public void Edit_LocksRefusesSecondOpening_ShowsTabsLogSms_Assigns_ReleasesLock()
+        {
+            Seed(9670, "9600000070");
+            SeedLogAndSms(9670, "9600000070");
+            Ui.Run(async () =>
+            {
+                Ui.Answer = DialogResult.OK;
+                var (list, form, edit) = await EditAsync(await Session.OpenMainAsync(), "9600000070");
+                Assert.Equal(1L, Locks(9670));
+                CellClick(list, Act, Grid(list), "edit_act");
+                await Ui.Until(() => Ui.Messages.Count > 0);
+                Assert.Equal("This Complaint is being edited by another user. Please try again later.", Ui.Messages.Last());
+
+                var tabs = F<TabControl>(edit, "tabControl");
+                tabs.SelectedIndex = 1;
+                Assert.Equal(("Asha Six", "Noida"), (F<TextBox>(edit, "txtBoxCustomer").Text, F<TextBox>(edit, "txtBoxCity").Text));
+                tabs.SelectedIndex = 2;
+                Assert.Equal("RO WATER PURIFIER", F<TextBox>(edit, "txtBoxProduct").Text);
+                tabs.SelectedIndex = 3;
+                await Ui.Until(() => F<FlowLayoutPanel>(edit, "flowPanelCustImg").Controls.Count > 0);
+                tabs.SelectedIndex = 4;
+                var logs = F<DataGridView>(edit, "dataGridViewComplaintLogs");
+                Assert.Equal("Open", logs.Rows[0].Cells[3].Value);
+
+                string seen = null;
+                Ui.OnDialog = async f =>
+                {
+                    await Task.Delay(1000);
+                    seen = string.Join("|", Ui.All<Control>(f).Select(c => c.Text));
+                    f.Close();
+                };
+                CellClick(edit, "dataGridViewComplaintLogs_CellContentClick", logs, "action");
+                Assert.Contains("T6 note", seen);
+                seen = null;
+                CellClick(edit, "dataGridViewComplaintLogs_CellContentClick", logs, "sms_details");
+                await Ui.Until(() => seen != null);
+                Assert.Contains("9600000070", seen);
+                Assert.Contains("t6req", seen);
+
+                SelectStatus(edit, "Assigned");
+                Click(edit, "btnUpdateSubmit");
+                Assert.Equal("Please select a technician for assigning complaint.", Ui.Messages.Last());
+                F<ComboBox>(edit, "dropdownFirstName").SelectedValue = 9602;
+                Click(edit, "btnUpdateSubmit");
+                await Ui.Until(() => form.IsDisposed || !form.Visible);
+                await Ui.Until(() => Locks(9670) == 0);
+            });
+            var c = Db.Rows("SELECT * FROM tbl_complaints WHERE complaint_id = 9670").Single();
+            Assert.Equal((2, 9602, "Tara Sixer"), (Convert.ToInt32(c["status"]), (int)c["assign_tech_id"], (string)c["assign_to"]));
+            Assert.Equal("Assigned", Db.Scalar("SELECT status FROM tbl_complaint_logs WHERE complaint_id = 9670 ORDER BY log_id DESC LIMIT 1"));
+            Assert.Equal(3L, Db.Scalar("SELECT COUNT(DISTINCT user_id) FROM tbl_pc_notifications WHERE message LIKE '%XX0000009670%' AND user_id IN (1, 2, 9602)"));
+            Assert.Equal("assign", Db.Scalar("SELECT case_type FROM tbl_sms_logs WHERE complaint_id = 9670 ORDER BY log_id DESC LIMIT 1"));
+            Assert.Contains("t6-tech-token", NewBackend());
+        }
+
+        [Theory]
+        [InlineData(0, "Closed,Assigned,Resolved", true)]
+        [InlineData(2, "Closed,Resolved", true)]
+        [InlineData(3, "Closed", true)]
+        [InlineData(1, "Closed", false)]
+        public void Edit_OffersASubAdminOnlyTheNextStatuses_AndClosingNeedsNotes(int status, string offered, bool enabled)
+        {
+            Seed(9675, "9600000075", status: status);
+            Ui.Run(async () =>
+            {
+                var main = await Session.OpenMainAsync("subadmin@zenritia.local", "SubAdmin@123");
+                var (_, form, edit) = await EditAsync(main, "9600000075");
+                var box = F<ComboBox>(edit, "txtdropDownStatus");
+                Assert.Equal(new[] { "-- Select --" }.Concat(Globals.ComplaintStatus.Values.Where(offered.Split(',').Contains)),
+                    box.Items.Cast<dynamic>().Select(i => (string)i.Text));
+                Assert.Equal(enabled, box.Enabled);
+                SelectStatus(edit, "Closed");
+                Click(edit, "btnUpdateSubmit");
+                Assert.Equal("Please enter closing notes for closing this complaint.", Ui.Messages.Last());
+                form.Close();
+                await Ui.Until(() => Locks(9675) == 0);
+            });
+            Assert.Equal(status, Convert.ToInt32(Db.Scalar("SELECT status FROM tbl_complaints WHERE complaint_id = 9675")));
+        }
+
+        [Theory]
+        [InlineData("Noida", "Uttar Pradesh", 41, "NO", "0042")]
+        [InlineData("Lucknow", "Uttar Pradesh", 0, "UP", "0001")]
+        [InlineData("", "", 9999, "XX", "10000")]
+        public void CaseId_IsTheRegionCode_TodaysDate_AndTheNextSerial(string city, string state, int last, string region, string serial)
+        {
+            if (DateTime.Today.Day == 1 && DateTime.Today.Month == 4) serial = "0001";
+            Assert.Equal(region + DateTime.Today.ToString("yyMMdd") + serial, GeneralFunctions.GenerateCaseId(city, state, last));
+        }
+
+        [Fact]
+        public void MasterEdit_SavesFields_KeepsCustomer_BackReleasesLock()
+        {
+            Seed(9680, "9600000080", status: 2);
+            Db.Exec("UPDATE tbl_complaints SET assign_tech_id = 3, assign_to = 'Tech One', assign_date = '2026-01-02 10:30:00' WHERE complaint_id = 9680");
+            Ui.Run(async () =>
+            {
+                Ui.Answer = DialogResult.OK;
+                var main = await Session.OpenMainAsync();
+                var (_, _, edit) = await EditAsync(main, "9600000080");
+                Click(edit, "btnOpenEdit");
+                var panel = F<Panel>(main, "panelMain");
+                await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCMasterEditComplaint);
+                var master = (UCMasterEditComplaint)panel.Controls[0];
+                await Ui.Until(() => F<BunifuTextBox>(master, "txtCaseId").Text == "XX0000009680" && Locks(9680) == 1
+                    && F<BunifuTextBox>(master, "txtCustomerName").Text == "Asha Six");
+                Assert.Equal(new DateTime(2026, 1, 2, 10, 30, 0), F<DateTimePicker>(master, "txtAssignDate").Value);
+
+                Text(master, "txtCustomerName", "Asha Seven");
+                Text(master, "txtAddress", "14 C, Sector 7");
+                Text(master, "txtIssueDetails", "Filter blocked");
+                F<ComboBox>(master, "dropDownAssignedTo").SelectedValue = 9602;
+                Click(master, "btnMstUpdComplaint");
+                await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCComplaints);
+                Assert.Equal(0L, Locks(9680));
+
+                var (_, _, again) = await EditAsync(main, "9600000080");
+                Click(again, "btnOpenEdit");
+                await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCMasterEditComplaint && Locks(9680) == 1);
+                Click(panel.Controls[0], "btnGoBack");
+                await Ui.Until(() => Locks(9680) == 0 && panel.Controls[0] is UCComplaints);
+            });
+            var c = Db.Rows("SELECT * FROM tbl_complaints WHERE complaint_id = 9680").Single();
+            Assert.Equal(("Asha Seven", "14 C, Sector 7", "Filter blocked", 9602), ((string)c["customer_name"], (string)c["customer_address"], (string)c["issue_details"], (int)c["assign_tech_id"]));
+            Assert.Equal(new DateTime(2026, 1, 2, 10, 30, 0), c["assign_date"]);
+            Assert.Equal("Asha Seven", Db.Scalar("SELECT GROUP_CONCAT(name) FROM tbl_customers WHERE mobile = '9600000080'"));
+        }
+
+        [Fact]
+        public void Review_SavesTheProductReview_AndSendsTheFeedbackMessage()
+        {
+            Seed(9690, "9600000090");
+            Ui.Run(async () =>
+            {
+                Ui.Answer = DialogResult.OK;
+                var list = await ListAsync(await Session.OpenMainAsync(), "WHERE customer_mobile = '9600000090'");
+                Ui.OnDialog = async f =>
+                {
+                    var review = Ui.All<UCReviewForm>(f).Single();
+                    await Task.Delay(500);
+                    Ui.All<ComboBox>(review).Single().SelectedItem = "4";
+                    Ui.All<BunifuTextBox>(review).Single().Text = "Works well again";
+                    Ui.Click(Ui.All<Button>(review).Single());
+                };
+                CellClick(list, Act, Grid(list), "review_act");
+                await Ui.Until(() => Ui.Messages.Contains("Review added successfully."));
+            });
+            var r = Db.Rows("SELECT * FROM tbl_product_reviews WHERE complaint_id = 9690").Single();
+            Assert.Equal((4, "Works well again", 1, "9600000090"), (Convert.ToInt32(r["rating"]), (string)r["review"], (int)r["product_id"], (string)r["customer_mobile"]));
+            Assert.Contains("\"action\":\"feedback_message\",\"status\":200,\"request\":{\"payload_json\":{\"data\":{\"customer_name\":\"Asha Six\",\"customer_mobile\":\"9600000090\"", NewBackend());
+        }
+
+        [Fact]
+        public void SmsLogs_ListsTheSms_ShowsTheServersAnswer_AndJumpsToItsComplaint()
+        {
+            Seed(9695, "9600000095", caseId: "96009695");
+            SeedLogAndSms(9695, "9600000095");
+            Ui.Run(async () =>
+            {
+                var main = await Session.OpenMainAsync();
+                main.togglePanelMain("sms_logs");
+                var logs = (UCSmsLogs)F<Panel>(main, "panelMain").Controls[0];
+                var grid = F<DataGridView>(logs, "dataGridViewSmsLogs");
+                await Ui.Until(() => grid.Rows.Count > 0);
+                Assert.Equal(("96009695", "9600000095", "Case Generated"), ((string)grid.Rows[0].Cells["case_id"].Value, (string)grid.Rows[0].Cells["mobile"].Value, (string)grid.Rows[0].Cells["case_type"].Value));
+
+                string seen = null;
+                Ui.OnDialog = f => { seen = string.Join("|", Ui.All<Control>(f).Select(c => c.Text)); f.Close(); };
+                CellClick(logs, "dataGridViewSmsLogs_CellContentClick", grid, "action");
+                await Ui.Until(() => seen != null);
+                Assert.Contains("t6req", seen);
+
+                CellClick(logs, "dataGridViewSmsLogs_CellContentClick", grid, "case_id");
+                var list = (UCComplaints)F<Panel>(main, "panelMain").Controls[0];
+                await Ui.Until(() => Grid(list).Rows.Count == 1);
+                Assert.Equal("96009695", Cell(list, "case_id"));
+            });
+        }
+    }
+}

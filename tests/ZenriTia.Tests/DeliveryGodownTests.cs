@@ -1,0 +1,188 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows.Forms;
+using Bunifu.UI.WinForms;
+using Xunit;
+
+namespace ZenriTia.Tests
+{
+    /// <summary>Delivery and godown: add, list, details (users 930x, shopkeepers 931x, product 9321).</summary>
+    public class DeliveryGodownTests : IDisposable
+    {
+        private const string Password = "T11@123";
+        private static readonly string Log = new[] { "../../../..", "/work/main" }
+            .Select(dir => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dir, "stubs-data/backend-requests.log")))
+            .FirstOrDefault(File.Exists) ?? "/work/main/stubs-data/backend-requests.log";
+        private readonly long logStart = File.Exists(Log) ? new FileInfo(Log).Length : 0;
+
+        public DeliveryGodownTests()
+        {
+            Dispose();
+            Db.Exec("INSERT INTO tbl_users (user_id, first_name, last_name, email, password, user_type, status, device_id) VALUES " +
+                "(9301, 'T11', 'Delivery', 't11del@zenritia.local', @p, 'Delivery', 1, NULL), " +
+                "(9302, 'T11', 'Godowner', 't11god@zenritia.local', @p, 'Godowner', 1, NULL), " +
+                "(9303, 'T11', 'Admin', 't11adm@zenritia.local', @p, 'Admin', 1, 't11-admin-device')", "@p", Password);
+            Db.Exec("INSERT INTO tbl_parties (party_id, party_uid, name, address, pincode, market_name, email, mobile, status) VALUES " +
+                "(9311, 9311, 'T11 Shop One', '1 Market Road', '201301', 'Sector 18', 'Ramesh', '9876593111', 1), " +
+                "(9312, 9312, 'T11 Supplier Two', '2 Depot Lane', '201302', 'Sector 63', 'Suresh', '9876593122', 1)");
+            Db.Exec("INSERT INTO tbl_products (product_id, name, status) VALUES (9321, 'T11 Filter Cartridge', 1)");
+        }
+
+        public void Dispose()
+        {
+            Db.Exec("DELETE FROM tbl_deliveries WHERE add_by IN ('T11 Delivery', 'T11 Other')");
+            Db.Exec("DELETE FROM tbl_godown WHERE godowner_name IN ('T11 Godowner', 'T11 Other')");
+            Db.Exec("DELETE FROM tbl_users WHERE user_id BETWEEN 9301 AND 9303");
+            Db.Exec("DELETE FROM tbl_parties WHERE party_id IN (9311, 9312)");
+            Db.Exec("DELETE FROM tbl_products WHERE product_id = 9321");
+        }
+
+        private static async Task<T> Open<T>(string email, string screen) where T : Control
+        {
+            var main = await Session.OpenMainAsync(email, Password);
+            main.togglePanelMain(screen);
+            return (T)Ui.Field<Panel>(main, "panelMain").Controls[0];
+        }
+
+        /// <summary>Clicks and returns the text of the message box that follows.</summary>
+        private static async Task<string> Submit(Control button)
+        {
+            int shown = Ui.Messages.Count;
+            Ui.Click(button);
+            await Ui.Until(() => Ui.Messages.Count > shown);
+            return Ui.Messages.Last();
+        }
+
+        private string NewLog() => File.ReadAllText(Log).Substring((int)logStart);
+
+        [Fact]
+        public void AddDelivery_RefusesWhatIsMissing_StoresAFullOne_PushesToAdmins_AndResets()
+        {
+            Ui.Run(async () =>
+            {
+                var add = await Open<UCAddDelivery>("t11del@zenritia.local", "add_delivery");
+                var submit = Ui.Field<Button>(add, "btnAddDelivery");
+                Assert.Contains("- Please enter Mobile No\n- Please select User Shop Name\n- Please select User Shop Status", await Submit(submit));
+
+                var shop = Ui.Field<ComboBox>(add, "txtCustName");
+                var mobile = Ui.Field<BunifuTextBox>(add, "txtMobile");
+                shop.SelectedItem = "T11 Shop One";
+                Assert.Equal("9876593111", mobile.Text);
+                mobile.Text = "987659311";
+                string refused = await Submit(submit);
+                Assert.Contains("- Please enter a valid 10-digit Mobile No.\n- Please select User Shop Status", refused);
+                Assert.DoesNotContain("Shop Name", refused);
+
+                mobile.Text = "9876593111";
+                Ui.Field<BunifuDropdown>(add, "txtDropStatus").SelectedItem = "Open";
+                Ui.Click(Ui.Field<Button>(add, "btnOrder"));
+                var order = Ui.Field<Panel>(add, "dynamicPanel");
+                ((ComboBox)order.Controls["txtProductName1"]).SelectedValue = "9321";
+                order.Controls["txtQuantity1"].Text = "4";
+                Ui.Answer = DialogResult.OK;
+                Assert.Equal("Delivery added successfully.", await Submit(submit));
+
+                var row = Db.Rows("SELECT * FROM tbl_deliveries WHERE add_by = 'T11 Delivery'").Single();
+                Assert.Equal(("T11 Shop One", "9876593111", "Sector 18", "Open"), (row["customer_name"], row["mobile"], row["shop_no"], row["status"]));
+                Assert.Equal("[{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"4\"}]", row["order_details"]);
+                Assert.Contains("t11-admin-device", NewLog().Split('\n').Single(l => l.Contains("New Delivery") && l.Contains("\"user_id\":\"9301\"")));
+                await Ui.Until(() => shop.SelectedItem == null && mobile.Text == "");
+            });
+        }
+
+        [Fact]
+        public void DeliveryList_ShowsADeliveryUserOnlyTheirOwn_NewestFirst_AndOpensTheDetails()
+        {
+            Db.Exec("INSERT INTO tbl_deliveries (add_by, customer_name, mobile, status, date_at) VALUES " +
+                "('T11 Delivery', 'T11 Older', '9876593111', 'Closed', NOW() - INTERVAL 2 DAY), " +
+                "('T11 Delivery', 'T11 Newer', '9876593112', 'Open', NOW() - INTERVAL 1 HOUR), " +
+                "('T11 Other', 'T11 Foreign', '9876593113', 'Open', NOW())");
+            Ui.Run(async () =>
+            {
+                var list = await Open<UCDelivery>("t11del@zenritia.local", "delivery");
+                var grid = Ui.Field<DataGridView>(list, "dataGridViewDelivery");
+                await Ui.Until(() => grid.Rows.Count > 0);
+                Assert.Equal(new[] { "T11 Newer", "T11 Older" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["customer_name"].Value));
+
+                string shown = null;
+                Ui.OnDialog = async form =>
+                {
+                    var mobile = Ui.All<TextBox>(form).Single(t => t.Name == "txtMobile");
+                    try { await Ui.Until(() => mobile.Text != "", 5000); } catch (TimeoutException) { }
+                    shown = mobile.Text;
+                    form.Close();
+                };
+                Ui.Call(list, "dataGridViewDelivery_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["action"].Index, 0));
+                Assert.Equal("9876593112", shown);
+            });
+        }
+
+        [Theory]
+        [InlineData("godown_in", "btnAddpro", "btnAddGodownIn", "txtDropSupplier", "in", "Godown In")]
+        [InlineData("godown_out", "btnOutPro", "btnAddGodownOut", "txtDropSeller", "out", "Godown Out")]
+        public void GodownEntry_RefusesMissingProductOrQuantity_StoresItsProductsAndType_AndPushes(
+            string screen, string addProduct, string submitName, string sellerBox, string type, string title)
+        {
+            Ui.Run(async () =>
+            {
+                var add = await Open<UserControl>("t11god@zenritia.local", screen);
+                var submit = Ui.Field<Button>(add, submitName);
+                Assert.Equal("Please add product.", await Submit(submit));
+
+                Ui.Click(Ui.Field<Control>(add, addProduct));
+                var rows = Ui.Field<Panel>(add, "dynamicPanel");
+                ((ComboBox)rows.Controls["txtProductName1"]).SelectedValue = "9321";
+                Assert.Equal("Please add product and quantity.", await Submit(submit));
+
+                rows.Controls["txtQuantity1"].Text = "5";
+                var seller = Ui.Field<BunifuDropdown>(add, sellerBox);
+                seller.SelectedItem = seller.Items.Cast<object>().First(i => i.ToString().Contains("T11 Supplier Two"));
+                if (type == "out")
+                {
+                    Ui.Field<ComboBox>(add, "txtCustomerOut").SelectedItem = "T11 Shop One";
+                    Ui.Field<BunifuTextBox>(add, "txtInvoiceNo").Text = "T11-INV";
+                }
+                Ui.Answer = DialogResult.OK;
+                Assert.Equal(title + " added successfully.", await Submit(submit));
+
+                var row = Db.Rows("SELECT * FROM tbl_godown WHERE godowner_name = 'T11 Godowner'").Single();
+                Assert.Equal(("T11 Supplier Two", type, "[{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"5\"}]"),
+                    (row["seller_name"], row["godown_type"], row["product_detail"]));
+                Assert.Equal(type == "out" ? "T11 Shop One" : null, row["customer_name"]);
+                Assert.Contains("t11-admin-device", NewLog().Split('\n').Single(l => l.Contains("\"godown" + type + "\"") && l.Contains("\"user_id\":\"9302\"")));
+            });
+        }
+
+        [Fact]
+        public void GodownList_ShowsAGodownerTheirEntries_WithProductsAndTotal_AndOpensTheDetails()
+        {
+            Db.Exec("INSERT INTO tbl_godown (seller_name, customer_name, godowner_name, godown_type, status, product_detail, customer_detail, invoice) VALUES " +
+                "('T11 Supplier Two', 'T11 Shop One', 'T11 Godowner', 'out', 1, @p, '{\"Mobile\":\"9876593111\"}', 'T11-INV'), " +
+                "('T11 Supplier Two', NULL, 'T11 Other', 'in', 1, @p, NULL, NULL)",
+                "@p", "[{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"2\"},{\"name\":\"RO\",\"quantity\":\"3\"}]");
+            Ui.Run(async () =>
+            {
+                var list = await Open<UCGodown>("t11god@zenritia.local", "godown");
+                var grid = Ui.Field<DataGridView>(list, "dataGridViewGodown");
+                await Ui.Until(() => grid.Rows.Count > 0);
+                var cells = grid.Rows.Cast<DataGridViewRow>().Single().Cells;
+                Assert.Equal(new object[] { "T11 Supplier Two", "T11 Shop One", "T11 Filter Cartridge, RO", "5", "out", "1", "T11 Godowner" },
+                    new[] { "seller_name", "customer_name", "product", "quantity", "godown_type", "status", "godowner_name" }.Select(c => cells[c].Value));
+
+                string customer = null, invoice = null;
+                Ui.OnDialog = async form =>
+                {
+                    var details = Ui.All<UCGodownDetails>(form).Single();
+                    try { await Ui.Until(() => Ui.All<Label>(Ui.Field<Panel>(details, "panelProductDetails")).Any(l => l.Text == "T11 Filter Cartridge"), 5000); }
+                    catch (TimeoutException) { }
+                    (customer, invoice) = (Ui.Field<TextBox>(details, "txtBoxCustName").Text, Ui.Field<TextBox>(details, "textBoxInvoice").Text);
+                    form.Close();
+                };
+                Ui.Call(list, "dataGridViewGodown_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["action"].Index, 0));
+                Assert.Equal(("T11 Shop One", "T11-INV"), (customer, invoice));
+            });
+        }
+    }
+}
