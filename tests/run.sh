@@ -8,6 +8,11 @@ dotnet build ZenriTia.slnx -nologo -v q -clp:ErrorsOnly || { echo "0 passed, 1 f
 packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
 runner="$packages/xunit.runner.console/2.9.3/tools/net48/xunit.console.exe"
 export MONO_IOMAP=all
+# One display for all test runs (the forms need one).
+Xvfb :97 -screen 0 1600x1000x24 -ac >/dev/null 2>&1 &
+xvfb=$!
+export DISPLAY=:97
+sleep 1
 
 servers=""
 if [ -f stubs/Servers/bin/Debug/StandInServers.exe ]; then
@@ -17,9 +22,19 @@ if [ -f stubs/Servers/bin/Debug/StandInServers.exe ]; then
 fi
 
 passed=0; failed=0
-for dll in tests/*/bin/Debug/*.Tests.dll; do
-    out=$(cd "$(dirname "$dll")" && xvfb-run -a mono "$runner" "$(basename "$dll")" -noshadow -verbose 2>&1)
-    echo "$out" | grep -v "\[STARTING\]\|\[FINISHED\]"
+# Each test class runs in a runner of its own: one class's screens can't then disturb the next.
+for file in tests/*.Tests/*Tests.cs; do
+    project=$(basename "$(dirname "$file")")
+    class="$project.$(basename "$file" .cs)"
+    log=$(mktemp)
+    (cd "tests/$project/bin/Debug" && exec mono "$runner" "$project.dll" -noshadow -verbose -class "$class") >"$log" 2>&1 &
+    run=$!
+    # Mono may hang while it unloads the tests' domain after the last test: stop it then.
+    for i in $(seq 1 600); do kill -0 "$run" 2>/dev/null && ! grep -q "^  Finished: " "$log" || break; sleep 2; done
+    for i in $(seq 1 10); do kill -0 "$run" 2>/dev/null || break; sleep 2; done
+    kill "$run" 2>/dev/null
+    out=$(cat "$log"); rm -f "$log"
+    echo "$out" | grep -v "\[STARTING\]\|\[FINISHED\]\|xUnit.net Console\|Discover"
     # Counted per test, so that a crash of Mono after the last test still leaves the counts.
     finished=$(echo "$out" | grep -c "\[FINISHED\]")
     fails=$(echo "$out" | grep -c "\[FAIL\]")
@@ -28,5 +43,6 @@ for dll in tests/*/bin/Debug/*.Tests.dll; do
     echo "$out" | grep -q "^  Finished: " || failed=$((failed + 1))
 done
 [ -n "$servers" ] && kill "$servers" 2>/dev/null
+kill "$xvfb" 2>/dev/null
 echo "$passed passed, $failed failed"
 [ "$failed" -eq 0 ]

@@ -12,7 +12,7 @@ namespace ZenriTia.Tests
     /// <summary>Complaints: list, add, edit, master edit, review and SMS logs (rows 96xx, mobiles 96000000xx).</summary>
     public class ComplaintTests : IDisposable
     {
-        private const string Log = "/work/main/stubs-data/backend-requests.log";
+        private static readonly string Log = Db.BackendLog;
         private readonly long logStart = File.Exists(Log) ? new FileInfo(Log).Length : 0;
 
         public ComplaintTests()

@@ -10,6 +10,9 @@ namespace ZenriTia.Tests
     {
         public const string AdminEmail = "admin@zenritia.local";
         public const string AdminPassword = "Admin@123";
+        /// <summary>The request log of the backend stand-in, which tests/run.sh starts in the repository's root.</summary>
+        public static readonly string BackendLog = System.IO.Path.GetFullPath(System.IO.Path.Combine(
+            AppDomain.CurrentDomain.BaseDirectory, "../../../../stubs-data/backend-requests.log"));
 
         private static MySqlCommand Command(MySqlConnection conn, string sql, object[] values)
         {

@@ -12,9 +12,7 @@ namespace ZenriTia.Tests
     public class DeliveryGodownTests : IDisposable
     {
         private const string Password = "T11@123";
-        private static readonly string Log = new[] { "../../../..", "/work/main" }
-            .Select(dir => Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, dir, "stubs-data/backend-requests.log")))
-            .FirstOrDefault(File.Exists) ?? "/work/main/stubs-data/backend-requests.log";
+        private static readonly string Log = Db.BackendLog;
         private readonly long logStart = File.Exists(Log) ? new FileInfo(Log).Length : 0;
 
         public DeliveryGodownTests()
