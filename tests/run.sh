@@ -26,14 +26,18 @@ passed=0; failed=0
 for file in tests/*.Tests/*Tests.cs; do
     project=$(basename "$(dirname "$file")")
     class="$project.$(basename "$file" .cs)"
-    log=$(mktemp)
-    (cd "tests/$project/bin/Debug" && exec mono "$runner" "$project.dll" -noshadow -verbose -class "$class") >"$log" 2>&1 &
-    run=$!
-    # Mono may hang while it unloads the tests' domain after the last test: stop it then.
-    for i in $(seq 1 600); do kill -0 "$run" 2>/dev/null && ! grep -q "^  Finished: " "$log" || break; sleep 2; done
-    for i in $(seq 1 10); do kill -0 "$run" 2>/dev/null || break; sleep 2; done
-    kill "$run" 2>/dev/null
-    out=$(cat "$log"); rm -f "$log"
+    # A second try only when the runner could not reach the display that a killed runner held.
+    for try in 1 2; do
+        log=$(mktemp)
+        (cd "tests/$project/bin/Debug" && exec mono "$runner" "$project.dll" -noshadow -verbose -class "$class") >"$log" 2>&1 &
+        run=$!
+        # Mono may hang while it unloads the tests' domain after the last test: stop it then.
+        for i in $(seq 1 600); do kill -0 "$run" 2>/dev/null && ! grep -q "^  Finished: " "$log" || break; sleep 2; done
+        for i in $(seq 1 10); do kill -0 "$run" 2>/dev/null || break; sleep 2; done
+        kill "$run" 2>/dev/null && sleep 3
+        out=$(cat "$log"); rm -f "$log"
+        echo "$out" | grep -q "Could not open display" || break
+    done
     echo "$out" | grep -v "\[STARTING\]\|\[FINISHED\]\|xUnit.net Console\|Discover"
     # Counted per test, so that a crash of Mono after the last test still leaves the counts.
     finished=$(echo "$out" | grep -c "\[FINISHED\]")
