@@ -232,19 +232,21 @@ namespace ZenriTia.Tests
                 await Ui.Until(() => Count($"SELECT COUNT(*) FROM tbl_forums WHERE name = '{name}'") == 1);
                 string id = Db.Scalar($"SELECT forum_id FROM tbl_forums WHERE name = '{name}'").ToString();
 
+                // A member already there is ticked once the forum's members are loaded.
+                Db.Exec($"INSERT INTO tbl_forum_users (forum_id, user_id) VALUES ({id}, {Me})");
                 bool done = false;
                 Ui.OnDialog = async d =>
                 {
                     var dropdown = Ui.All<ComboBox>(d).Single();
                     dropdown.SelectedItem = name;
-                    await Task.Delay(1500);
+                    await Ui.Until(() => Ui.All<CheckBox>(d).Single(c => c.Name == "checkbox_" + Me).Checked);
                     Ui.All<CheckBox>(d).Single(c => c.Name == "checkbox_" + Sita).Checked = true;
                     Ui.All<CheckBox>(d).Single(c => c.Name == "checkbox_" + Gita).Checked = true;
                     Ui.Click(Submit(d));
                     done = true;
                 };
                 Utility(main, "Assign Forum Users").PerformClick();
-                await Ui.Until(() => done && Count($"SELECT COUNT(*) FROM tbl_forum_users WHERE forum_id = {id}") == 2);
+                await Ui.Until(() => done && Count($"SELECT COUNT(*) FROM tbl_forum_users WHERE forum_id = {id}") == 3);
 
                 string[] offered = null;
                 Ui.OnDialog = d => d.BeginInvoke((Action)(() =>

@@ -277,7 +277,8 @@ namespace ZenriTia.Tests
                 string seen = null;
                 Ui.OnDialog = async f =>
                 {
-                    await Task.Delay(1000);
+                    // A log's details fill its notes box ("(No notes)" at least) once loaded.
+                    await Ui.Until(() => Ui.All<UCComplaintLogItem>(f).All(i => Ui.Field<TextBox>(i, "txtNotes").Text != ""));
                     seen = string.Join("|", Ui.All<Control>(f).Select(c => c.Text));
                     f.Close();
                 };
@@ -389,7 +390,6 @@ namespace ZenriTia.Tests
                 Ui.OnDialog = async f =>
                 {
                     var review = Ui.All<UCReviewForm>(f).Single();
-                    await Task.Delay(500);
                     Ui.All<ComboBox>(review).Single().SelectedItem = "4";
                     Ui.All<BunifuTextBox>(review).Single().Text = "Works well again";
                     Ui.Click(Ui.All<Button>(review).Single());

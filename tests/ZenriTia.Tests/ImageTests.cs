@@ -127,7 +127,7 @@ namespace ZenriTia.Tests
                 foreach (var name in new[] { "dropDownCity", "dropDownState", "dropDownWarranty" }) Ui.Field<ComboBox>(add, name).SelectedIndex = 0;
                 Ui.Field<Bunifu.UI.WinForms.BunifuCheckBox>(add, "chkBoxSendSms").Checked = false;
                 Ui.Click(Ui.Field<Control>(add, "btnAddComplaint"));
-                await Ui.Until(() => Db.Scalar("SELECT complaint_images FROM tbl_complaints WHERE customer_name = @n", "@n", Customer) != null);
+                await Ui.Until(() => Ui.Messages.Contains("Complaint added successfully."));
 
                 var saved = JsonConvert.DeserializeObject<Dictionary<string, string>>((string)Db.Scalar(
                     "SELECT complaint_images FROM tbl_complaints WHERE customer_name = @n", "@n", Customer));
@@ -213,7 +213,7 @@ namespace ZenriTia.Tests
                 await Ui.Until(() => !viewer.Visible);
                 var dialog = edit.FindForm();
                 dialog.Close();
-                await Ui.Until(() => !dialog.Visible);
+                await Ui.Until(() => !dialog.Visible && Convert.ToInt64(Db.Scalar("SELECT COUNT(*) FROM tbl_edit_locks WHERE entity_id = '9702'")) == 0);
             });
         }
     }

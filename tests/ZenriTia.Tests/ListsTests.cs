@@ -116,7 +116,10 @@ namespace ZenriTia.Tests
             Ui.Run(async () =>
             {
                 var row = new ContactRowControl { PartyId = partyId, ContactName = name, Mobile = mobile };
-                await Task.Delay(1000);
+                // The lookup of a ten-digit number answers later: marked taken meanwhile, a free
+                // number's answer clears the mark, and a taken one's sets it.
+                if (mobile.Length == 10) typeof(ContactRowControl).GetField("isMobileTaken", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(row, true);
+                await Ui.Until(() => row.ValidateRow(2, out _) == (error == null));
                 Assert.Equal(error == null, row.ValidateRow(2, out string message));
                 Assert.Equal(error ?? "", message);
             });
