@@ -447,19 +447,17 @@ namespace ZenriTia
                 PdfPCell eOeCell = new PdfPCell(new Phrase("E. & O.E.", FontFactory.GetFont("Helvetica-Oblique", 8)))
                 {
                     Border = PdfPCell.NO_BORDER,
-                    Colspan = 8,
+                    Colspan = 9,
                     HorizontalAlignment = Element.ALIGN_RIGHT,
                     PaddingTop = 10f,
                     PaddingBottom = 5f
                 };
-                // Spans 8 of 9 columns, so the row is left incomplete. iTextSharp leaves an
-                // incomplete final row out when the table is added.
                 productTable.AddCell(eOeCell);
                 document.Add(productTable);
 
 
                 // Amount in words
-                string amountInWords = $"INR {GeneralFunctions.ConvertAmountToWords(totalAmount)}";
+                string amountInWords = $"INR {GeneralFunctions.ConvertAmountToWords(roundedTotal)}";
 
                 Paragraph amountWordsHeading = new Paragraph("Amount Chargeable (in words): ", smallFont)
                 {
@@ -479,7 +477,7 @@ namespace ZenriTia
                 qrBankTable.SetWidths(new float[] { 1.5f, 2.5f });
 
                 // Generate QR for payment
-                iTextSharp.text.Image qrImage = iTextSharp.text.Image.GetInstance(QRCoder.PngByteQRCodeHelper.GetQRCode($"{companyData["upi_handle"]}&am={totalAmount}", QRCoder.QRCodeGenerator.ECCLevel.L, 10));
+                iTextSharp.text.Image qrImage = iTextSharp.text.Image.GetInstance(QRCoder.PngByteQRCodeHelper.GetQRCode($"{companyData["upi_handle"]}&am={roundedTotal}", QRCoder.QRCodeGenerator.ECCLevel.L, 10));
                 qrImage.ScaleAbsolute(75f, 75f);
 
                 // --- Nested table inner cell
