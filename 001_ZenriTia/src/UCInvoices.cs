@@ -297,7 +297,8 @@ namespace ZenriTia
                 var dm = new DataModel(TableSchemas.GetInvoiceSchema());
                 dm.Set("sms_sent", 1);
                 var updData = dm.GetData("upd");
-                await sqlService.ManageInvoices("upd", updData, invoiceId);
+                if (result)
+                    await sqlService.ManageInvoices("upd", updData, invoiceId);
 
                 MessageBox.Show(
                     result ? "Invoice sent successfully!" : "Invoice sending failed. Please try again.",
