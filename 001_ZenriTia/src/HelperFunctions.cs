@@ -1030,8 +1030,8 @@ namespace ZenriTia
             formDialog.ShowDialog();
         }
         /// <summary>
-        /// maxValue is the invoice balance passed in by the caller. When isFullPaid is true, the
-        /// stored amount of this payment is used as the cap instead.
+        /// maxValue, passed in by the caller, is the invoice balance plus this payment's amount. When
+        /// isFullPaid is true, the stored amount of this payment is used as the cap instead.
         /// </summary>
         public async void CreateEditPaymentForm(string paymentId, decimal maxValue, bool isFullPaid)
         {
@@ -1047,9 +1047,9 @@ namespace ZenriTia
 
             // Payment Method
             formDialog.Controls.Add(CreateLabel("Payment Method:", startLeftLabel, top + 5));
-            // The method and status dropdowns always start at "Cash" and "Completed", not at the
-            // stored values, so saving without changing them overwrites what was stored.
+            // Both dropdowns start at the stored values, which are kept in lower case ("upi").
             var paymentMethod = CreatePaymentModeDropdown(startLeftTextbox, top-5, "Cash");
+            paymentMethod.SelectedIndex = Math.Max(0, paymentMethod.FindStringExact(GeneralFunctions.GetStrValueOrNA(paymentDetail, "payment_method")));
             formDialog.Controls.Add(paymentMethod);
             top += spacing;
 
@@ -1076,7 +1076,7 @@ namespace ZenriTia
 
             // Status
             formDialog.Controls.Add(CreateLabel("Status:", startLeftLabel, top+5));
-            var ddlStatus = CreateStatusDropdown(startLeftTextbox, top-5, "Completed");
+            var ddlStatus = CreateStatusDropdown(startLeftTextbox, top-5, GeneralFunctions.CapitalizeFirstLetter(GeneralFunctions.GetStrValueOrNA(paymentDetail, "status")));
             formDialog.Controls.Add(ddlStatus);
 
             top += spacing;

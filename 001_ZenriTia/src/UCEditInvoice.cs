@@ -99,11 +99,11 @@ namespace ZenriTia
                 dataGridViewPayments.Rows.Clear();
                 foreach (var payment in await sqlService.GetInvoicePaymentsData(invoiceId))
                 {
-                    dataGridViewPayments.Rows.Add(payment["payment_id"], GeneralFunctions.FormatSQLDate(payment["date_at"]),
+                    dataGridViewPayments.Rows[dataGridViewPayments.Rows.Add(payment["payment_id"], GeneralFunctions.FormatSQLDate(payment["date_at"]),
                         GeneralFunctions.CapitalizeFirstLetter(GeneralFunctions.GetStrValueOrNA(payment, "payment_method")),
                         GeneralFunctions.GetStrValueOrNA(payment, "transaction_ref"), Money(payment["amount"]),
                         GeneralFunctions.CapitalizeFirstLetter(GeneralFunctions.GetStrValueOrNA(payment, "status")),
-                        GeneralFunctions.GetStrValueOrNA(payment, "created_by"));
+                        GeneralFunctions.GetStrValueOrNA(payment, "created_by"))].Tag = payment["amount"];
                 }
             }
             catch (Exception ex)
@@ -133,7 +133,7 @@ namespace ZenriTia
                     helper.CreateViewPaymentForm(paymentId);
                     break;
                 case "edit_act":
-                    helper.CreateEditPaymentForm(paymentId, balance, lblPaymentStatus.Text == "Full Paid");
+                    helper.CreateEditPaymentForm(paymentId, balance + Convert.ToDecimal(dataGridViewPayments.Rows[e.RowIndex].Tag), lblPaymentStatus.Text == "Full Paid");
                     break;
             }
         }
@@ -152,8 +152,7 @@ namespace ZenriTia
                 GlobalMsgs.ShowMessageBox("ValidationError", "Invalid Payment Amount entered");
                 return;
             }
-            // The payment edit form's rule: a balance of 0 sets no cap.
-            if (balance > 0 && amount > balance)
+            if (amount > balance)
             {
                 GlobalMsgs.ShowMessageBox("GeneralError", "Payment cannot be greater than balance amount.");
                 return;
