@@ -80,10 +80,12 @@ namespace ZenriTia.Tests
             return edit;
         }
 
-        private static string PdfText(byte[] pdf, out bool hasImage)
+        /// <summary>The page's content, and the stored data of its first image (the UPI QR).</summary>
+        private static string PdfText(byte[] pdf, out byte[] image)
         {
             var reader = new PdfReader(pdf);
-            hasImage = reader.GetPageN(1).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Xobject)?.Size > 0;
+            var images = reader.GetPageN(1).GetAsDict(PdfName.Resources).GetAsDict(PdfName.Xobject);
+            image = images == null ? null : PdfReader.GetStreamBytesRaw((PrStream)PdfReader.GetPdfObject(images.Get(images.Keys.First())));
             return Encoding.GetEncoding("ISO-8859-1").GetString(reader.GetPageContent(1));
         }
 
@@ -117,6 +119,8 @@ namespace ZenriTia.Tests
         {
             string path = Path.Combine(Path.GetTempPath(), "t8-invoice-9201.pdf");
             File.Delete(path);
+            // The items come to 2,359.75: the PDF prints 2,360.00 with a Round Off of 0.25.
+            Db.Exec("UPDATE tbl_invoice_items SET total_amount = 2359.75 WHERE invoice_id = 9201");
             Ui.Run(async () =>
             {
                 var (main, list) = await OpenList();
@@ -133,14 +137,16 @@ namespace ZenriTia.Tests
             });
             Assert.Equal(save, File.Exists(path));
             if (!save) return;
-            string text = PdfText(File.ReadAllBytes(path), out bool hasImage);
+            string text = PdfText(File.ReadAllBytes(path), out byte[] qr);
             foreach (var part in new[] { "(MMPL Demo Pvt Ltd)", "(GSTIN: 09AAACM1234A1Z5)", "(T8 Noida Traders)", "(GSTIN: 09ABCDE1234F1Z5)",
-                "(MMPL/UP/25-26/9201)", "(WLX-9201)", "(T8 Water Purifier)", "(84212110)", "(CGST @ 9%)", "(SGST @ 9%)", "( 2,360.00)",
-                "(INR Two Thousand Three Hundred and Sixty Rupees Only)", "(Scan to Pay)", "(000123456789)", "(DEMO0000123)" })
+                "(MMPL/UP/25-26/9201)", "(WLX-9201)", "(T8 Water Purifier)", "(84212110)", "(CGST @ 9%)", "(SGST @ 9%)", "( 0.25)", "( 2,360.00)",
+                "(E. & O.E.)", "(INR Two Thousand Three Hundred and Sixty Rupees Only)", "(Scan to Pay)", "(000123456789)", "(DEMO0000123)" })
             {
                 Assert.Contains(part, text);
             }
-            Assert.True(hasImage, "the UPI QR image is on the page");
+            // The QR image is stored as iTextSharp stores the QR of the rounded total's UPI link.
+            string upi = (string)Db.Scalar("SELECT upi_handle FROM tbl_mmpl_data ORDER BY id LIMIT 1");
+            Assert.Equal(iTextSharp.text.Image.GetInstance(QRCoder.PngByteQRCodeHelper.GetQRCode(upi + "&am=2360", QRCoder.QRCodeGenerator.ECCLevel.L, 10)).RawData, qr);
             File.Delete(path);
         }
 
@@ -164,22 +170,30 @@ namespace ZenriTia.Tests
         }
 
         [Theory]
-        [InlineData(true)]
-        [InlineData(false)]
-        public void Send_PostsPdfAndPayloadToTheBackend_AndMarksSent(bool yes)
+        [InlineData(true, false)]
+        [InlineData(false, false)]
+        [InlineData(true, true)]
+        public void Send_PostsPdfAndPayloadToTheBackend_AndMarksSent(bool yes, bool refused)
         {
             string stored = Path.Combine(Path.GetDirectoryName(Log), "invoices/invoice-MMPL_UP_25-26_9202.pdf");
             File.Delete(stored);
+            // The backend answers 400 to an invoice without a number.
+            if (refused) Db.Exec("UPDATE tbl_invoices SET invoice_no = '' WHERE invoice_id = 9202");
             Ui.Run(async () =>
             {
                 var (main, list) = await OpenList();
                 Ui.Answer = yes ? DialogResult.Yes : DialogResult.No;
                 ClickCell(list, "9202", "sms_act");
-                string expected = yes ? "Invoice sent successfully!" : "Invoice Message sending was cancelled.";
+                string expected = !yes ? "Invoice Message sending was cancelled." : refused ? "Invoice sending failed. Please try again." : "Invoice sent successfully!";
                 await Ui.Until(() => Ui.Messages.Contains(expected));
             });
-            Assert.Equal(yes ? 1 : 0, Convert.ToInt32(Db.Scalar("SELECT sms_sent FROM tbl_invoices WHERE invoice_id = 9202")));
+            Assert.Equal(yes && !refused ? 1 : 0, Convert.ToInt32(Db.Scalar("SELECT sms_sent FROM tbl_invoices WHERE invoice_id = 9202")));
             string log = NewLog();
+            if (refused)
+            {
+                Assert.Contains("\"action\":\"save_orderinvoice\",\"status\":400", log);
+                return;
+            }
             Assert.Equal(yes, log.Contains("\"invoice_file\":\"invoice-MMPL_UP_25-26_9202.pdf"));
             if (!yes) return;
             Assert.Contains("\"party\":{\"party_id\":\"9202\"", log);
@@ -218,11 +232,16 @@ namespace ZenriTia.Tests
         [InlineData("9201", false, "", "Please enter Payment Amount.", 0)]
         [InlineData("9201", false, "12a", "Invalid Payment Amount entered", 0)]
         [InlineData("9201", false, "2360.01", "Payment cannot be greater than balance amount.", 0)]
-        [InlineData("9202", false, "500", "Payment added successfully.", 1680)]
+        [InlineData("9202", false, "500", "Payment cannot be greater than balance amount.", 1180)]
         [InlineData("9202", true, "1500", "Payment cannot be greater than previous payment amount, as the invoice is fully paid.", 1180)]
         [InlineData("9202", true, "1000", "The payment detail(s) have been modified successfully.", 1000)]
+        [InlineData("9201", true, "2360.01", "Payment cannot be greater than balance amount.", 1000)]
+        [InlineData("9201", true, "2000", "The payment detail(s) have been modified successfully.", 2000)]
         public void Payment_IsCheckedAgainstTheBalance(string id, bool editExisting, string pay, string message, int paid)
         {
+            // An edited payment may grow up to the balance plus its own amount (here 1,360 + 1,000).
+            if (editExisting && id == "9201") Db.Exec("INSERT INTO tbl_invoice_payments (invoice_id, payment_method, amount, status, created_by) VALUES (9201, 'upi', 1000, 'pending', 'T8')");
+            object method = Db.Scalar($"SELECT MAX(CONCAT(payment_method, '/', status)) FROM tbl_invoice_payments WHERE invoice_id = {id}");
             Ui.Run(async () =>
             {
                 var (main, list) = await OpenList();
@@ -234,7 +253,7 @@ namespace ZenriTia.Tests
                     var payments = Ui.Field<DataGridView>(edit, "dataGridViewPayments");
                     Ui.Call(edit, "dataGridViewPayments_CellContentClick", payments, new DataGridViewCellEventArgs(payments.Columns["edit_act"].Index, 0));
                     await Ui.Until(() => dialogs.Count > 1);
-                    amount = Ui.All<Control>(dialogs[1]).First(c => c.Text == "1180.00");
+                    amount = Ui.All<Control>(dialogs[1]).First(c => c.Text == (id == "9201" ? "1000.00" : "1180.00"));
                     submit = Ui.All<Button>(dialogs[1]).First(b => b.Text == "Submit");
                 }
                 amount.Text = pay;
@@ -244,6 +263,8 @@ namespace ZenriTia.Tests
                 await Ui.Until(() => dialogs.All(d => !d.Visible));
             });
             Assert.Equal(paid, Convert.ToInt32(Db.Scalar($"SELECT COALESCE(SUM(amount), 0) FROM tbl_invoice_payments WHERE invoice_id = {id}")));
+            // An edit keeps the stored method and status.
+            Assert.Equal(method, Db.Scalar($"SELECT MAX(CONCAT(payment_method, '/', status)) FROM tbl_invoice_payments WHERE invoice_id = {id}"));
         }
 
         [Fact]
