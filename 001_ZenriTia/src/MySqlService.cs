@@ -2713,9 +2713,8 @@ namespace ZenriTia
                     break;
 
                 case "delivery":
-                    whereCondition = "WHERE 1 AND (add_by LIKE '%" + searchTerm + "%'";
-                    whereCondition += " OR customer_name LIKE '%" + searchTerm + "%'";
-                    whereCondition += " OR customer_mobile LIKE '%" + searchTerm + "%')";
+                    whereCondition = "WHERE 1 AND (customer_name LIKE '%" + searchTerm + "%'";
+                    whereCondition += " OR mobile LIKE '%" + searchTerm + "%')";
                     break;
 
                 case "complaints":
@@ -2731,8 +2730,7 @@ namespace ZenriTia
                 case "godown":
                     whereCondition = "WHERE 1 AND (seller_name LIKE '%" + searchTerm + "%'";
                     whereCondition += " OR customer_name LIKE '%" + searchTerm + "%'";
-                    whereCondition += " OR product LIKE '%" + searchTerm + "%'";
-                    whereCondition += " OR godowner_name LIKE '%" + searchTerm + "%')";
+                    whereCondition += " OR invoice LIKE '%" + searchTerm + "%')";
                     break;
 
                 case "returns":

@@ -373,7 +373,7 @@ namespace ZenriTia
 
         }
 
-        private void btnImage_Click(object sender, EventArgs e)
+        private async void btnImage_Click(object sender, EventArgs e)
         {
             using (OpenFileDialog openFileDialog = new OpenFileDialog())
             {
@@ -382,8 +382,9 @@ namespace ZenriTia
 
                 if (openFileDialog.ShowDialog() == DialogResult.OK)
                 {
-                    // A new pick replaces all preview thumbnails shown from the previous pick.
+                    // A new pick replaces the previews and uploaded paths of the previous pick.
                     flowLayoutPanelshow.Controls.Clear(); // Clear previous images
+                    txtPath.Text = string.Empty;
 
                     foreach (string filePath in openFileDialog.FileNames)
                     {
@@ -424,6 +425,9 @@ namespace ZenriTia
                             flowLayoutPanelshow.Controls.Add(imagePanel);
 
                             byte[] imageBytes = File.ReadAllBytes(filePath);
+                            // The save reads one path, relative to the image server, a line.
+                            ImageUploader.UploadResult result = await ImageUploader.UploadImageAsync(imageBytes, filePath, "delivery");
+                            txtPath.Text += result.Url.Replace(Globals.ImageApiServer, "") + Environment.NewLine;
                         }
                         catch (Exception ex)
                         {
@@ -626,6 +630,7 @@ namespace ZenriTia
                 panel_bottom.Controls.Remove(loader);
                 btnAddDelivery.Visible = true;
                 GeneralFunctions.ResetFormFields(this);
+                txtPath.Text = string.Empty;
             }
         }
 

@@ -385,6 +385,12 @@ namespace ZenriTia
                     }
                 }
             }
+            else
+            {
+                MessageBox.Show("Please select Customer Name.", "Validation Error", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                panel_bottom.Controls.Remove(loaderControl);
+                btnAddGodownOut.Visible = true;
+            }
         }
 
 

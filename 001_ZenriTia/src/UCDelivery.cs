@@ -78,7 +78,7 @@ namespace ZenriTia
         public async Task FilterDeliveryData(string searchTerm, string userType)
         {
             string loggedInUserName = Globals.LoggedInUserName;
-            string whereCondition = "";
+            string whereCondition = sqlService.BuildWhereCondition("delivery", searchTerm);
 
             // Delivery users can see only their own data
             if (userType == Globals.UserTypes["Delivery"])
@@ -88,8 +88,7 @@ namespace ZenriTia
                 // match.
                 string userFilter = $"add_by  = '{loggedInUserName?.Replace("'", "''")}'";
 
-                // The condition always starts empty here, so only the else branch currently runs;
-                // the first branch splices the user filter after an existing "WHERE 1" prefix.
+                // The user filter is spliced after the search condition's "WHERE 1" prefix.
                 if (whereCondition.Contains("WHERE 1"))
                 {
                     userFilter = $"WHERE 1 AND {userFilter} ";

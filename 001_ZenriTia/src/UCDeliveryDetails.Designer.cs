@@ -277,12 +277,21 @@ namespace ZenriTia
             this.txtDateAt.Size = new System.Drawing.Size(330, 25);
             this.txtDateAt.TabIndex = 23;
             // 
+            // groupBoxImages
+            // 
+            this.groupBoxImages = new System.Windows.Forms.GroupBox { Text = "Delivery Images", Location = new System.Drawing.Point(12, 565), Size = new System.Drawing.Size(495, 160) };
+            this.lblImgCountCaption = new Bunifu.UI.WinForms.BunifuLabel { Text = "Images :", Location = new System.Drawing.Point(16, 22) };
+            this.lblImgCount = new Bunifu.UI.WinForms.BunifuLabel { Text = "0", Location = new System.Drawing.Point(71, 22) };
+            this.flowPanelImages = new System.Windows.Forms.FlowLayoutPanel { Location = new System.Drawing.Point(10, 45), Size = new System.Drawing.Size(475, 110), AutoScroll = true };
+            this.groupBoxImages.Controls.AddRange(new System.Windows.Forms.Control[] { this.lblImgCountCaption, this.lblImgCount, this.flowPanelImages });
+            // 
             // UCDeliveryDetails
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
             this.Controls.Add(this.groupBoxDelivery);
+            this.Controls.Add(this.groupBoxImages);
             this.Name = "UCDeliveryDetails";
             this.Size = new System.Drawing.Size(600, 600);
             this.Load += new System.EventHandler(this.UCDeliveryDetails_Load);
@@ -316,5 +325,9 @@ namespace ZenriTia
         private System.Windows.Forms.TextBox txtAddBy;
         private System.Windows.Forms.Label lblDateAt;
         private System.Windows.Forms.TextBox txtDateAt;
+        private System.Windows.Forms.GroupBox groupBoxImages;
+        private Bunifu.UI.WinForms.BunifuLabel lblImgCountCaption;
+        private Bunifu.UI.WinForms.BunifuLabel lblImgCount;
+        private System.Windows.Forms.FlowLayoutPanel flowPanelImages;
     }
 }

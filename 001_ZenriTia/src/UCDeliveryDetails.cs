@@ -51,6 +51,8 @@ namespace ZenriTia
                 txtPaymentDetails.Text = payment != null
                     ? string.Join(Environment.NewLine, payment.Select(kv => $"{kv.Key} : {kv.Value}"))
                     : "N/A";
+                await GeneralFunctions.LoadAndDisplayImagesAsync(GeneralFunctions.GetStringFieldValue(delivery, "image"), flowPanelImages,
+                    "No images available.", lblImgCount, 100, 100);
             }
             catch (Exception ex)
             {

@@ -119,9 +119,9 @@ namespace ZenriTia
         public async Task FilterGodownData(string searchTerm, string userType)
         {
             string loggedInUserName = Globals.LoggedInUserName;
-            string whereCondition = "";
+            string whereCondition = sqlService.BuildWhereCondition("godown", searchTerm);
 
-            // Godown owners are limited to rows they added; other user types get no condition.
+            // Godown owners are limited to rows they added; other user types get the search alone.
             if (userType == Globals.UserTypes["Godowner"])
             {
                 // Single quotes are doubled so the name stays inside one SQL string literal. For

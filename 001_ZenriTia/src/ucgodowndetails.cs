@@ -61,6 +61,8 @@ namespace ZenriTia
 
                 // Deserialize into Dictionary<string, object> to handle dynamic content
                 var jsonData = parsedData.ToObject<Dictionary<string, object>>();
+                txtBoxAddBy.Text = GeneralFunctions.GetStrValueOrNA(jsonData, "godowner_name");
+                lblGodownStatus.Text = GeneralFunctions.GetStrValueOrNA(jsonData, "godown_type");
 
                 // Fetch and display customer details
                 await ucGodown.FetchAndDisplayGodownDetailsCustomerAsync(documentId, "Order");

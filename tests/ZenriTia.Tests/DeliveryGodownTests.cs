@@ -14,6 +14,8 @@ namespace ZenriTia.Tests
         private const string Password = "T11@123";
         private static readonly string Log = Db.BackendLog;
         private readonly long logStart = File.Exists(Log) ? new FileInfo(Log).Length : 0;
+        private readonly string png = Path.Combine(Path.GetTempPath(), "t19-delivery.png");
+        private string storedImage;
 
         public DeliveryGodownTests()
         {
@@ -30,6 +32,8 @@ namespace ZenriTia.Tests
 
         public void Dispose()
         {
+            if (storedImage != null) ImageUploader.DeleteImageAsync(storedImage.Replace("images/", "")).Wait();
+            File.Delete(png);
             Db.Exec("DELETE FROM tbl_deliveries WHERE add_by IN ('T11 Delivery', 'T11 Other')");
             Db.Exec("DELETE FROM tbl_godown WHERE godowner_name IN ('T11 Godowner', 'T11 Other')");
             Db.Exec("DELETE FROM tbl_users WHERE user_id BETWEEN 9301 AND 9303");
@@ -56,7 +60,7 @@ namespace ZenriTia.Tests
         private string NewLog() => File.ReadAllText(Log).Substring((int)logStart);
 
         [Fact]
-        public void AddDelivery_RefusesWhatIsMissing_StoresAFullOne_PushesToAdmins_AndResets()
+        public void AddDelivery_RefusesWhatIsMissing_StoresAFullOneWithItsImage_PushesToAdmins_AndResets()
         {
             Ui.Run(async () =>
             {
@@ -79,30 +83,67 @@ namespace ZenriTia.Tests
                 var order = Ui.Field<Panel>(add, "dynamicPanel");
                 ((ComboBox)order.Controls["txtProductName1"]).SelectedValue = "9321";
                 order.Controls["txtQuantity1"].Text = "4";
+
+                // The picked image goes to the image server; its path is saved with the delivery.
+                using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
+                Ui.OnDialog = f =>
+                {
+                    Ui.All<ComboBox>(f).Single(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = $"\"{png}\"";
+                    Ui.Click(Ui.All<Button>(f).First(b => b.Text == "Open"));
+                };
+                add.BeginInvoke(new Action(() => Ui.Click(Ui.Field<Button>(add, "btnImage"))));
+                await Ui.Until(() => Ui.Field<Control>(add, "txtPath").Text != "");
+                storedImage = Ui.Field<Control>(add, "txtPath").Text.Trim();
+                Assert.StartsWith("images/delivery/", storedImage);
+                using (var image = await ImageUploader.DownloadImageAsync(storedImage)) Assert.Equal(40, image.Width);
+
                 Ui.Answer = DialogResult.OK;
                 Assert.Equal("Delivery added successfully.", await Submit(submit));
 
                 var row = Db.Rows("SELECT * FROM tbl_deliveries WHERE add_by = 'T11 Delivery'").Single();
                 Assert.Equal(("T11 Shop One", "9876593111", "Sector 18", "Open"), (row["customer_name"], row["mobile"], row["shop_no"], row["status"]));
                 Assert.Equal("[{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"4\"}]", row["order_details"]);
+                Assert.Equal("{\"Image1\":\"" + storedImage + "\"}", row["image"]);
                 Assert.Contains("t11-admin-device", NewLog().Split('\n').Single(l => l.Contains("New Delivery") && l.Contains("\"user_id\":\"9301\"")));
                 await Ui.Until(() => shop.SelectedItem == null && mobile.Text == "");
+
+                // The details dialog, opened from the list, shows the saved image.
+                var main = (MainForm)add.FindForm();
+                main.togglePanelMain("delivery");
+                var list = (UCDelivery)Ui.Field<Panel>(main, "panelMain").Controls[0];
+                var grid = Ui.Field<DataGridView>(list, "dataGridViewDelivery");
+                await Ui.Until(() => grid.Rows.Count > 0);
+                bool shown = false;
+                Ui.OnDialog = async form =>
+                {
+                    var images = Ui.Field<FlowLayoutPanel>(Ui.All<UCDeliveryDetails>(form).Single(), "flowPanelImages");
+                    try { await Ui.Until(() => Ui.All<PictureBox>(images).Any(p => (p.Tag as string) == storedImage && p.Image != null), 10000); shown = true; }
+                    catch (TimeoutException) { }
+                    form.Close();
+                };
+                Ui.Call(list, "dataGridViewDelivery_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["action"].Index, 0));
+                Assert.True(shown);
             });
         }
 
         [Fact]
-        public void DeliveryList_ShowsADeliveryUserOnlyTheirOwn_NewestFirst_AndOpensTheDetails()
+        public void DeliveryList_ShowsADeliveryUserOnlyTheirOwn_NewestFirst_Searches_AndOpensTheDetails()
         {
             Db.Exec("INSERT INTO tbl_deliveries (add_by, customer_name, mobile, status, date_at) VALUES " +
                 "('T11 Delivery', 'T11 Older', '9876593111', 'Closed', NOW() - INTERVAL 2 DAY), " +
                 "('T11 Delivery', 'T11 Newer', '9876593112', 'Open', NOW() - INTERVAL 1 HOUR), " +
-                "('T11 Other', 'T11 Foreign', '9876593113', 'Open', NOW())");
+                "('T11 Other', 'T11 Foreign', '9876593112', 'Open', NOW())");
             Ui.Run(async () =>
             {
                 var list = await Open<UCDelivery>("t11del@zenritia.local", "delivery");
                 var grid = Ui.Field<DataGridView>(list, "dataGridViewDelivery");
                 await Ui.Until(() => grid.Rows.Count > 0);
                 Assert.Equal(new[] { "T11 Newer", "T11 Older" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["customer_name"].Value));
+
+                // A search keeps to the user's own rows.
+                Ui.Call(Ui.Field<UCSearch>(list.FindForm(), "ucSearch"), "performSearch", "9876593112");
+                await Ui.Until(() => grid.Rows.Count == 1);
+                Assert.Equal("T11 Newer", grid.Rows[0].Cells["customer_name"].Value);
 
                 string shown = null;
                 Ui.OnDialog = async form =>
@@ -120,7 +161,7 @@ namespace ZenriTia.Tests
         [Theory]
         [InlineData("godown_in", "btnAddpro", "btnAddGodownIn", "txtDropSupplier", "in", "Godown In")]
         [InlineData("godown_out", "btnOutPro", "btnAddGodownOut", "txtDropSeller", "out", "Godown Out")]
-        public void GodownEntry_RefusesMissingProductOrQuantity_StoresItsProductsAndType_AndPushes(
+        public void GodownEntry_RefusesMissingProductQuantityOrCustomer_StoresItsProductsAndType_AndPushes(
             string screen, string addProduct, string submitName, string sellerBox, string type, string title)
         {
             Ui.Run(async () =>
@@ -139,6 +180,8 @@ namespace ZenriTia.Tests
                 seller.SelectedItem = seller.Items.Cast<object>().First(i => i.ToString().Contains("T11 Supplier Two"));
                 if (type == "out")
                 {
+                    Assert.Equal("Please select Customer Name.", await Submit(submit));
+                    await Ui.Until(() => submit.Visible && !Ui.All<LoaderControl>(add).Any());
                     Ui.Field<ComboBox>(add, "txtCustomerOut").SelectedItem = "T11 Shop One";
                     Ui.Field<BunifuTextBox>(add, "txtInvoiceNo").Text = "T11-INV";
                 }
@@ -154,32 +197,36 @@ namespace ZenriTia.Tests
         }
 
         [Fact]
-        public void GodownList_ShowsAGodownerTheirEntries_WithProductsAndTotal_AndOpensTheDetails()
+        public void GodownList_ShowsAGodownerTheirEntries_Searches_WithProductsAndTotal_AndOpensTheDetails()
         {
             Db.Exec("INSERT INTO tbl_godown (seller_name, customer_name, godowner_name, godown_type, status, product_detail, customer_detail, invoice) VALUES " +
                 "('T11 Supplier Two', 'T11 Shop One', 'T11 Godowner', 'out', 1, @p, '{\"Mobile\":\"9876593111\"}', 'T11-INV'), " +
+                "('T11 Supplier Two', NULL, 'T11 Godowner', 'in', 1, @p, NULL, NULL), " +
                 "('T11 Supplier Two', NULL, 'T11 Other', 'in', 1, @p, NULL, NULL)",
                 "@p", "[{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"2\"},{\"name\":\"RO\",\"quantity\":\"3\"}]");
             Ui.Run(async () =>
             {
                 var list = await Open<UCGodown>("t11god@zenritia.local", "godown");
                 var grid = Ui.Field<DataGridView>(list, "dataGridViewGodown");
-                await Ui.Until(() => grid.Rows.Count > 0);
+                await Ui.Until(() => grid.Rows.Count == 2);
+                Ui.Call(Ui.Field<UCSearch>(list.FindForm(), "ucSearch"), "performSearch", "T11-INV");
+                await Ui.Until(() => grid.Rows.Count == 1);
                 var cells = grid.Rows.Cast<DataGridViewRow>().Single().Cells;
                 Assert.Equal(new object[] { "T11 Supplier Two", "T11 Shop One", "T11 Filter Cartridge, RO", "5", "out", "1", "T11 Godowner" },
                     new[] { "seller_name", "customer_name", "product", "quantity", "godown_type", "status", "godowner_name" }.Select(c => cells[c].Value));
 
-                string customer = null, invoice = null;
+                string customer = null, invoice = null, addBy = null, godownType = null;
                 Ui.OnDialog = async form =>
                 {
                     var details = Ui.All<UCGodownDetails>(form).Single();
                     try { await Ui.Until(() => Ui.All<Label>(Ui.Field<Panel>(details, "panelProductDetails")).Any(l => l.Text == "T11 Filter Cartridge"), 5000); }
                     catch (TimeoutException) { }
                     (customer, invoice) = (Ui.Field<TextBox>(details, "txtBoxCustName").Text, Ui.Field<TextBox>(details, "textBoxInvoice").Text);
+                    (addBy, godownType) = (Ui.Field<TextBox>(details, "txtBoxAddBy").Text, Ui.Field<Control>(details, "lblGodownStatus").Text);
                     form.Close();
                 };
                 Ui.Call(list, "dataGridViewGodown_CellContentClick", grid, new DataGridViewCellEventArgs(grid.Columns["action"].Index, 0));
-                Assert.Equal(("T11 Shop One", "T11-INV"), (customer, invoice));
+                Assert.Equal(("T11 Shop One", "T11-INV", "T11 Godowner", "out"), (customer, invoice, addBy, godownType));
             });
         }
     }
