@@ -290,6 +290,7 @@ namespace ZenriTia
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.AutoScroll = true;
+            this.Dock = System.Windows.Forms.DockStyle.Fill;
             this.Controls.Add(this.groupBoxDelivery);
             this.Controls.Add(this.groupBoxImages);
             this.Name = "UCDeliveryDetails";
