@@ -1416,7 +1416,7 @@ namespace ZenriTia
             complaint.ProductId = Convert.ToInt32(GetProductValue("product_id"));
             complaint.Product = GetProductValue("name")?.ToString();
             complaint.ProductColor = GetValue("product_color")?.ToString();
-            complaint.PurchaseDate = GetValue("purchase_date") as DateTime?;
+            complaint.PurchaseDate = GetRawValue("purchase_date") as DateTime?;
             complaint.PreferredTime = GetValue("preferred_time")?.ToString();
             complaint.WarrantyStatus = Convert.ToBoolean(GetValue("warranty_status"));
             complaint.ComplaintSource = GetValue("complaint_source")?.ToString();

@@ -14,7 +14,7 @@ namespace ZenriTia
         private readonly HelperFunctions helper = new HelperFunctions();
         /// <summary>
         /// Screens by the keys the code passes to togglePanelMain. A title puts the screen in the
-        /// left menu; Back is the list that Esc returns to from an add screen.
+        /// left menu; Back is the list that Esc returns to from an add or master edit screen.
         /// </summary>
         private readonly Dictionary<string, (string Title, string Back, Func<Control> Create)> screens;
         private Control activeView;
@@ -48,7 +48,7 @@ namespace ZenriTia
                 ["godown_in"] = ("Godown In", "godown", () => new UCAddGodownIn()),
                 ["godown_out"] = ("Godown Out", "godown", () => new UCAddGodownOut()),
                 ["track_history"] = ("Track History", null, () => new UCTrackHistory()),
-                ["master_edit_complaint"] = (null, null, CreateMasterEditComplaint),
+                ["master_edit_complaint"] = (null, "complaints", CreateMasterEditComplaint),
                 ["master_edit_invoice"] = (null, null, CreateMasterEditInvoice),
             };
 
@@ -259,14 +259,22 @@ namespace ZenriTia
 
         /// <summary>
         /// Esc on an add screen returns to its list, unless an open popup of that screen (the
-        /// product list) is to take the key.
+        /// product list) is to take the key; the complaint master edit goes back through its own
+        /// back, which releases its edit lock.
         /// </summary>
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {
             if (keyData == Keys.Escape && screens.TryGetValue(ActiveUserControl ?? "", out var screen) &&
                 screen.Back != null && !OwnedForms.Any(f => f.Visible))
             {
-                togglePanelMain(screen.Back);
+                if (activeView is UCMasterEditComplaint masterEdit)
+                {
+                    masterEdit.btnGoBack_Click(masterEdit, EventArgs.Empty);
+                }
+                else
+                {
+                    togglePanelMain(screen.Back);
+                }
                 return true;
             }
             return base.ProcessCmdKey(ref msg, keyData);

@@ -535,6 +535,9 @@ namespace ZenriTia
             txtBoxComplaintBy.Text = ": " + currentComplaint.ComplaintBy;
             lblPreferredTime.Text = ": " + currentComplaint.PreferredTime;
             lblAddedBy.Text = ": " + currentComplaint.AddedBy;
+            // The submit writes both back, so they start from the complaint's own values.
+            if (currentComplaint.CustomerLocation != "N/A") txtBoxLocation.Text = currentComplaint.CustomerLocation;
+            drpDwnPrefTime.SelectedItem = currentComplaint.PreferredTime;
 
             // "N/A" is treated as no notes, so the editable note boxes stay empty instead of
             // showing the placeholder text.

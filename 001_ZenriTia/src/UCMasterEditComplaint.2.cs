@@ -20,7 +20,7 @@ namespace ZenriTia
             // not match gives empty groups.
             Regex regex = new Regex(@"UserId = (\S+), FullName = ([^}]+), IsActive = ([^}]+)");
             // Same as above for added-by items, which have no IsActive part. For "{ UserId = 5,
-            // FullName = A B }", group 1 is "5" and group 2 is "A B".
+            // FullName = A B }", group 1 is "5" and group 2 is "A B " (trimmed when saved).
             Regex regex2 = new Regex(@"UserId = (\S+), FullName = ([^}]+)");
             DataModel complaintModel = new DataModel(TableSchemas.GetComplaintSchema());
 
@@ -36,7 +36,7 @@ namespace ZenriTia
             Match addBy = regex2.Match(addedBy);
 
             complaintModel.Set("update_at", DateTime.Now);
-            complaintModel.Set("added_by", addBy.Groups[2].Value);
+            complaintModel.Set("added_by", addBy.Groups[2].Value.Trim());
             complaintModel.Set("added_by_id", addBy.Groups[1].Value);
 
             DataModel customerModel = new DataModel(TableSchemas.GetCustomerSchema());
@@ -157,15 +157,15 @@ namespace ZenriTia
             // later on complaintModel do not reach it.
             var complaintLogData = complaintLogModel.GetData("add");
 
-            // Assign technician if valid
-            if (!string.IsNullOrEmpty(assignTechId) && !string.IsNullOrEmpty(assignToName))
+            // Assign technician if valid; the placeholder (id 0) is no choice.
+            if (!string.IsNullOrEmpty(assignTechId) && assignTechId != "0" && !string.IsNullOrEmpty(assignToName))
             {
                 complaintModel.Set("assign_tech_id", assignTechId);
                 complaintModel.Set("assign_to", assignToName);
             }
 
             // Resolving technician if valid
-            if (!string.IsNullOrEmpty(resolveTechRes) && !string.IsNullOrEmpty(resolveToName))
+            if (!string.IsNullOrEmpty(resolveTechRes) && resolveTechRes != "0" && !string.IsNullOrEmpty(resolveToName))
             {
                 complaintModel.Set("resolve_tech_id", resolveTechRes);
                 complaintModel.Set("resolve_by", resolveToName);
@@ -288,7 +288,8 @@ namespace ZenriTia
                     Dictionary<string, object> record = userDetails[0];
 
                     SetTextAndReadonly(txtCustomerName, record, "name");
-                    SetTextAndReadonly(txtAddress, record, "address");
+                    // An address put in meanwhile (the complaint's own, as the screen loads) stays.
+                    if (string.IsNullOrEmpty(txtAddress.Text)) SetTextAndReadonly(txtAddress, record, "address");
                     SetTextAndReadonly(txtBoxPinCode, record, "pin_code");
 
                     // Get customerId separately

@@ -19,7 +19,7 @@ namespace ZenriTia
         /// Null or empty means no complaint is loaded and no lock is taken.
         /// </summary>
         public string? complaintId { get; private set; }
-        Dictionary<string, Dictionary<string, object>> _productsDict = new();
+        Dictionary<int, Dictionary<string, object>> _productsDict = new();
         public event EventHandler<EditCompletedEventArgs>? EditEvent;
 
         private string customerId = string.Empty;
@@ -174,9 +174,9 @@ namespace ZenriTia
             productPopup.TargetControlName = "txtProduct";
             productPopup.ItemSelected += ProductPopup_ItemSelected;
 
-            var activeProducts = await sqlService.FetchActiveProducts();
-            BuildProductLookup(activeProducts, productNameToId);
-            productPopup.FillProducts(activeProducts, "name");
+            _productsDict = await sqlService.FetchActiveProducts();
+            BuildProductLookup(_productsDict, productNameToId);
+            productPopup.FillProducts(_productsDict, "name");
 
             ((DateTimePicker)txtPurchaseDate).MaxDate = DateTime.Today;
             ((DateTimePicker)txtComplaintDate).MaxDate = DateTime.Today
@@ -187,15 +187,13 @@ namespace ZenriTia
         }
 
         /// <summary>
-        /// Escape leaves without going through btnGoBack_Click, so the edit lock is not released on
-        /// this path.
+        /// Escape leaves through btnGoBack_Click, which releases the edit lock.
         /// </summary>
         private void UCMasterEditComplaint_KeyDown(object sender, KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape)
             {
-                productPopup.Hide();
-                GeneralFunctions.GoToMainForm("complaints");
+                btnGoBack_Click(sender, e);
             }
         }
 
@@ -346,7 +344,7 @@ namespace ZenriTia
             lblPurchase.TabStop = false;
         }
 
-        private async void btnGoBack_Click(object sender, EventArgs e)
+        internal async void btnGoBack_Click(object sender, EventArgs e)
         {
             // The flag is set before the awaited lock release so that focus and text events fired
             // while the screen is closing do not reopen the popup.
@@ -399,8 +397,7 @@ namespace ZenriTia
             string filter = txtProduct.Text.Trim().ToLower();
             List<string> filteredList = new();
 
-            // The filter reads _productsDict, while the popup is filled from the products fetched
-            // on load; only matches found in _productsDict reach the popup list.
+            // The filter runs over the active products fetched on load.
             foreach (var kvp in _productsDict)
             {
                 string name = kvp.Value["name"]?.ToString() ?? "";
