@@ -36,6 +36,7 @@ namespace ZenriTia.Tests
             Db.Exec("DELETE FROM tbl_customers WHERE mobile LIKE '96000000%'");
             Db.Exec("DELETE FROM tbl_pc_notifications WHERE message LIKE '%XX00000096%' OR message LIKE '%Tara Sixer%'");
             Db.Exec("DELETE FROM tbl_users WHERE user_id IN (9601, 9602)");
+            Db.Exec("DELETE FROM tbl_products WHERE product_id = 9680");
         }
 
         private static void Seed(int id, string mobile = "9600000001", string caseId = null, int status = 0)
@@ -254,6 +255,7 @@ namespace ZenriTia.Tests
         {
             Seed(9670, "9600000070");
             SeedLogAndSms(9670, "9600000070");
+            Db.Exec("UPDATE tbl_complaints SET customer_location = 'Sector 62 Noida', preferred_time = 'Morning (9 AM - 12 PM)', purchase_date = '2025-03-04' WHERE complaint_id = 9670");
             Ui.Run(async () =>
             {
                 Ui.Answer = DialogResult.OK;
@@ -267,7 +269,7 @@ namespace ZenriTia.Tests
                 tabs.SelectedIndex = 1;
                 Assert.Equal(("Asha Six", "Noida"), (F<TextBox>(edit, "txtBoxCustomer").Text, F<TextBox>(edit, "txtBoxCity").Text));
                 tabs.SelectedIndex = 2;
-                Assert.Equal("RO WATER PURIFIER", F<TextBox>(edit, "txtBoxProduct").Text);
+                Assert.Equal(("RO WATER PURIFIER", "04 March 2025"), (F<TextBox>(edit, "txtBoxProduct").Text, F<TextBox>(edit, "txtBoxPurchaseDate").Text));
                 tabs.SelectedIndex = 3;
                 await Ui.Until(() => F<FlowLayoutPanel>(edit, "flowPanelCustImg").Controls.Count > 0);
                 tabs.SelectedIndex = 4;
@@ -303,6 +305,19 @@ namespace ZenriTia.Tests
             Assert.Equal(3L, Db.Scalar("SELECT COUNT(DISTINCT user_id) FROM tbl_pc_notifications WHERE message LIKE '%XX0000009670%' AND user_id IN (1, 2, 9602)"));
             Assert.Equal("assign", Db.Scalar("SELECT case_type FROM tbl_sms_logs WHERE complaint_id = 9670 ORDER BY log_id DESC LIMIT 1"));
             Assert.Contains("t6-tech-token", NewBackend());
+
+            Ui.Run(async () =>
+            {
+                Ui.Answer = DialogResult.OK;
+                var (_, form, edit) = await EditAsync(await Session.OpenMainAsync(), "9600000070");
+                SelectStatus(edit, "Resolved");
+                F<ComboBox>(edit, "dropDownResolvedBy").SelectedValue = 9602;
+                Click(edit, "btnUpdateSubmit");
+                await Ui.Until(() => (form.IsDisposed || !form.Visible) && Locks(9670) == 0);
+            });
+            c = Db.Rows("SELECT * FROM tbl_complaints WHERE complaint_id = 9670").Single();
+            Assert.Equal((3, "Sector 62 Noida", "Morning (9 AM - 12 PM)"), (Convert.ToInt32(c["status"]), (string)c["customer_location"], (string)c["preferred_time"]));
+            Db.Exec("DELETE FROM tbl_forum_messages WHERE message LIKE '%XX0000009670%'");
         }
 
         [Theory]
@@ -345,6 +360,7 @@ namespace ZenriTia.Tests
         {
             Seed(9680, "9600000080", status: 2);
             Db.Exec("UPDATE tbl_complaints SET assign_tech_id = 3, assign_to = 'Tech One', assign_date = '2026-01-02 10:30:00' WHERE complaint_id = 9680");
+            Db.Exec("REPLACE INTO tbl_products (product_id, name, hsn_code, gst_rate, status) VALUES (9680, 'T6 WATER SOFTENER', '8421', 18, 1)");
             Ui.Run(async () =>
             {
                 Ui.Answer = DialogResult.OK;
@@ -355,12 +371,15 @@ namespace ZenriTia.Tests
                 await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCMasterEditComplaint);
                 var master = (UCMasterEditComplaint)panel.Controls[0];
                 await Ui.Until(() => F<BunifuTextBox>(master, "txtCaseId").Text == "XX0000009680" && Locks(9680) == 1
-                    && F<BunifuTextBox>(master, "txtCustomerName").Text == "Asha Six");
+                    && F<string>(master, "customerId") == "9680" && F<System.Collections.ICollection>(master, "productNameToId").Count > 0);
                 Assert.Equal(new DateTime(2026, 1, 2, 10, 30, 0), F<DateTimePicker>(master, "txtAssignDate").Value);
+                Assert.Equal("12 B, Sector 6", F<BunifuTextBox>(master, "txtAddress").Text);
 
                 Text(master, "txtCustomerName", "Asha Seven");
-                Text(master, "txtAddress", "14 C, Sector 7");
                 Text(master, "txtIssueDetails", "Filter blocked");
+                Text(master, "txtProduct", "softener");
+                Assert.Contains("T6 WATER SOFTENER", F<ProductPopup>(master, "productPopup").ListBoxProducts.Items.Cast<string>());
+                Ui.Call(master, "ProductPopup_ItemSelected", "T6 WATER SOFTENER");
                 F<ComboBox>(master, "dropDownAssignedTo").SelectedValue = 9602;
                 Click(master, "btnMstUpdComplaint");
                 await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCComplaints);
@@ -368,12 +387,14 @@ namespace ZenriTia.Tests
 
                 var (_, _, again) = await EditAsync(main, "9600000080");
                 Click(again, "btnOpenEdit");
-                await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCMasterEditComplaint && Locks(9680) == 1);
-                Click(panel.Controls[0], "btnGoBack");
+                await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCMasterEditComplaint && Locks(9680) == 1
+                    && F<string>(panel.Controls[0], "customerId") == "9680");
+                Ui.Call(main, "ProcessCmdKey", new Message(), Keys.Escape);
                 await Ui.Until(() => Locks(9680) == 0 && panel.Controls[0] is UCComplaints);
             });
             var c = Db.Rows("SELECT * FROM tbl_complaints WHERE complaint_id = 9680").Single();
-            Assert.Equal(("Asha Seven", "14 C, Sector 7", "Filter blocked", 9602), ((string)c["customer_name"], (string)c["customer_address"], (string)c["issue_details"], (int)c["assign_tech_id"]));
+            Assert.Equal(("Asha Seven", "12 B, Sector 6", "Filter blocked", 9602), ((string)c["customer_name"], (string)c["customer_address"], (string)c["issue_details"], (int)c["assign_tech_id"]));
+            Assert.Equal((9680, "T6 WATER SOFTENER", "Admin User", (object)null, (object)null), ((int)c["product_id"], (string)c["product"], (string)c["added_by"], c["resolve_by"], c["resolve_tech_id"]));
             Assert.Equal(new DateTime(2026, 1, 2, 10, 30, 0), c["assign_date"]);
             Assert.Equal("Asha Seven", Db.Scalar("SELECT GROUP_CONCAT(name) FROM tbl_customers WHERE mobile = '9600000080'"));
         }
