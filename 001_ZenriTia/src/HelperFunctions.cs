@@ -66,9 +66,10 @@ namespace ZenriTia
                             // Keep WHERE and "1" unchanged
                             conditions[i] = condition;
                         }
-                        else if (condition.Contains("."))
+                        else if (condition.Contains(".") || condition.StartsWith("("))
                         {
-                            // If the column already has an alias, don't modify it
+                            // If the column already has an alias, or the part is the search's
+                            // group of tbl_complaints columns, don't modify it
                             conditions[i] = condition;
                         }
                         else

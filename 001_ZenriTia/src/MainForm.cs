@@ -128,7 +128,12 @@ namespace ZenriTia
             if (userControl == "complaints" && whereCondition == null && !string.IsNullOrEmpty(Globals.QueryString))
             {
                 // A dashboard tile's filter applies once; the next opening goes through the filter.
+                // A Technician's tile list keeps to their own complaints, as the filter does.
                 whereCondition = "WHERE 1" + Globals.QueryString;
+                if (Globals.CurrentUser.UserType == Globals.UserTypes["Technician"])
+                {
+                    whereCondition += $" AND assign_tech_id = '{Globals.CurrentUser.UserId}'";
+                }
                 Globals.QueryString = string.Empty;
             }
             currentPage = 1;
