@@ -58,7 +58,7 @@ namespace ZenriTia
                         string complaintCustomerAddress = GeneralFunctions.GetStrValueOrNA(complaints, "customer_address");
                         string complaintPinCode = GeneralFunctions.GetStrValueOrNA(complaints, "pin_code");
                         string complaintProduct = GeneralFunctions.GetStrValueOrNA(complaints, "product");
-                        string complaintIssue = GeneralFunctions.GetStrValueOrNA(complaints, "issue");
+                        string complaintIssue = GeneralFunctions.GetStrValueOrNA(complaints, "issue_details");
                         string complaintAssignTo = GeneralFunctions.GetStrValueOrNA(complaints, "assign_to");
                         string complaintCount = GeneralFunctions.GetStrValueOrNA(complaints, "complaint_count");
                         string complaintStatus = GeneralFunctions.GetStrValueOrNA(complaints, "status");
