@@ -299,6 +299,10 @@ namespace ZenriTia
             if (resetForm)
             {
                 GeneralFunctions.ResetFormFields(this);
+                // The next complaint starts with no customer and no images of its own.
+                customerId = string.Empty;
+                uploadedComplaintImages = null;
+                lblUploadImgCount.Text = "No Images Uploaded";
             }
 
             txtMobile.Focus();

@@ -109,7 +109,8 @@ namespace ZenriTia
         /// <param name="mobileNo">The customer's mobile number.</param>
         private async void LoadUserDetails(string mobileNo)
         {
-            // Clear previous values and enable textboxes
+            // Clear previous values and enable textboxes; a number with no customer adds a new one
+            customerId = string.Empty;
             txtCustomerName.ReadOnly = false; txtCustomerName.Text = string.Empty;
 
             txtAddress.ReadOnly = false; txtAddress.Text = string.Empty;
@@ -143,7 +144,7 @@ namespace ZenriTia
                 if (record.TryGetValue("state", out var stateValue)) SetComboBoxValue(dropDownState, stateValue?.ToString());
                 UpdateMigrationStatus(record);
 
-                // customerId changes only when the record carries a customer_id key.
+                // customerId is set only when the record carries a customer_id key.
                 if (record.TryGetValue("customer_id", out var customerIdValue)) customerId = customerIdValue?.ToString();
             }
         }
