@@ -207,12 +207,11 @@ namespace ZenriTia
             if (e.ColumnIndex == dataGridViewSmsLogs.Columns["case_id"].Index && e.RowIndex >= 0)
             {
                 string case_id = dataGridViewSmsLogs.Rows[e.RowIndex].Cells["case_id"].Value?.ToString();
-                // Only a numeric case id navigates, so "N/A" cells do nothing and the filter
-                // string always carries a plain number.
-                if (long.TryParse(case_id, out long caseNumber))
+                // "N/A" cells (an SMS without a complaint) do nothing; the id is quoted as text.
+                if (!string.IsNullOrEmpty(case_id) && case_id != "N/A")
                 {
                     MainForm mainForm = this.FindForm() as MainForm;
-                    mainForm.togglePanelMain("complaints","WHERE case_id = " + caseNumber);
+                    mainForm.togglePanelMain("complaints","WHERE case_id = '" + case_id.Replace("'", "''") + "'");
                 }
             }
         }
