@@ -128,39 +128,58 @@ namespace ZenriTia.Tests
         }
 
         [Fact]
-        public void List_CasesOfAMobile_DeleteAfterYes_Export_Legend()
+        public void List_CasesOfAMobile_DeleteAfterYes_ExportOfPlainSearchedAndTileLists_Legend()
         {
             Seed(9660, "9600000060"); Seed(9661, "9600000060");
             string file = Path.Combine(Path.GetTempPath(), "t6-export.xlsx");
-            File.Delete(file);
             Ui.Run(async () =>
             {
                 var main = await Session.OpenMainAsync();
-                var list = await ListAsync(main, "WHERE customer_mobile = '9600000060'");
-                Assert.Equal("2", Cell(list, "case_count"));
-                int cases = 0;
-                Ui.OnDialog = async f =>
-                {
-                    var grid = Ui.All<DataGridView>(f).Single();
-                    await Ui.Until(() => grid.Rows.Count > 1 || Ui.Messages.Count > 0);
-                    cases = grid.Rows.Count;
-                    f.Close();
-                };
-                CellClick(list, Act, Grid(list), "case_count");
-                Assert.Equal(2, cases);
-
                 Ui.OnDialog = f =>
                 {
                     Ui.All<ComboBox>(f).First(c => c.Text.EndsWith(".xlsx")).Text = file;
                     Ui.Click(Ui.All<Button>(f).First(b => b.Text.Contains("Save")));
                 };
-                Click(main, "btnExport");
-                await Ui.Until(() => File.Exists(file) && new FileInfo(file).Length > 0);
-                using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
+                // Each export holds the rows of the list shown ("... of N records"), under a header row.
+                async Task Export()
                 {
-                    var sheet = package.Workbook.Worksheets["ExportedData"];
-                    Assert.Equal(3, sheet.Dimension.Rows);
+                    var words = F<Label>(main, "lblRange").Text.Split(' ');
+                    int rows = int.Parse(words[words.Length - 2]);
+                    File.Delete(file);
+                    int shown = Ui.Messages.Count;
+                    Click(main, "btnExport");
+                    await Ui.Until(() => Ui.Messages.Count > shown);
+                    Assert.Equal("Data Export completed successfully!", Ui.Messages.Last());
+                    using (var package = new OfficeOpenXml.ExcelPackage(new FileInfo(file)))
+                    {
+                        Assert.Equal(rows + 1, package.Workbook.Worksheets["ExportedData"].Dimension.Rows);
+                    }
                 }
+                var plain = await ListAsync(main);
+                await Export();
+                Ui.Call(F<UCSearch>(main, "ucSearch"), "performSearch", "9600000060");
+                await Ui.Until(() => Grid(plain).Rows.Count == 2);
+                Assert.EndsWith("of 2 records", F<Label>(main, "lblRange").Text);
+                await Export();
+                main.togglePanelMain("dashboard");
+                Ui.Call(F<Panel>(main, "panelMain").Controls[0], "btnOpenComplaints_Click", null, EventArgs.Empty);
+                await Ui.Until(() => F<Panel>(main, "panelMain").Controls[0] is UCComplaints tile && Grid(tile).Rows.Count > 0);
+                Assert.EndsWith($"of {Db.Scalar("SELECT COUNT(*) FROM tbl_complaints WHERE status = '0'")} records", F<Label>(main, "lblRange").Text);
+                await Export();
+
+                Ui.Messages.Clear();
+                var list = await ListAsync(main, "WHERE customer_mobile = '9600000060'");
+                Assert.Equal("2", Cell(list, "case_count"));
+                string issues = null;
+                Ui.OnDialog = async f =>
+                {
+                    var grid = Ui.All<DataGridView>(f).Single();
+                    await Ui.Until(() => grid.Rows.Count > 1 || Ui.Messages.Count > 0);
+                    issues = string.Join(",", grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["issue"].Value));
+                    f.Close();
+                };
+                CellClick(list, Act, Grid(list), "case_count");
+                Assert.Equal("No water,No water", issues);
 
                 Click(main, "btnLegend");
                 Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is LegendPopupForm && f.Visible);
@@ -208,7 +227,7 @@ namespace ZenriTia.Tests
         }
 
         [Fact]
-        public void Add_FillsCustomer_PicksProduct_SavesCaseLogSmsNotices()
+        public void Add_FillsCustomer_PicksProduct_SavesCaseLogSmsNotices_ThenANewCustomersWithoutTheImages()
         {
             Ui.Run(async () =>
             {
@@ -228,11 +247,30 @@ namespace ZenriTia.Tests
                 Text(add, "txtIssueDetails", "Leaks at the tap");
                 F<ComboBox>(add, "dropDownWarranty").SelectedIndex = 0;
                 Assert.True(F<CheckBox>(add, "chkBoxSendSms").Checked);
+                Ui.Call(add, "UCUploadImages_OnImagesAdded", null, new ImagesAddedEventArgs(new Dictionary<string, string> { { "a", "images/complaint/t6a.png" }, { "b", "images/complaint/t6b.png" } }));
+                Assert.Equal("2 images uploaded.", F<Control>(add, "lblUploadImgCount").Text);
                 Click(add, "btnAddComplaint");
                 await Ui.Until(() => Ui.Messages.Contains("Complaint added successfully.") && F<BunifuTextBox>(add, "txtMobile").Text == "");
+                Assert.Equal("No Images Uploaded", F<Control>(add, "lblUploadImgCount").Text);
+
+                // The next complaint, from the same screen, is a new customer's.
+                Text(add, "txtMobile", "9600000002");
+                Text(add, "txtCustomerName", "Ravi Six");
+                Text(add, "txtAddress", "7 C");
+                Text(add, "txtArea", "Sector 9");
+                Text(add, "txtBoxPinCode", "201303");
+                Text(add, "txtProduct", "RO WATER PURIFIER");
+                Text(add, "txtIssueDetails", "No power");
+                foreach (var name in new[] { "dropDownCity", "dropDownState", "dropDownWarranty" }) F<ComboBox>(add, name).SelectedIndex = 0;
+                Click(add, "btnAddComplaint");
+                await Ui.Until(() => Ui.Messages.Count(m => m == "Complaint added successfully.") == 2 && F<BunifuTextBox>(add, "txtMobile").Text == "");
             });
 
+            var next = Db.Rows("SELECT * FROM tbl_complaints WHERE customer_mobile = '9600000002'").Single();
+            Assert.Equal(("Ravi Six", null), ((string)Db.Scalar("SELECT name FROM tbl_customers WHERE customer_id = @id AND mobile = '9600000002'", "@id", next["customer_id"]), next["complaint_images"]));
+            Assert.Equal(("Asha Six", "9600000001"), ((string)Db.Scalar("SELECT name FROM tbl_customers WHERE customer_id = 9600"), (string)Db.Scalar("SELECT mobile FROM tbl_customers WHERE customer_id = 9600")));
             var c = Db.Rows("SELECT * FROM tbl_complaints WHERE customer_mobile = '9600000001'").Single();
+            Assert.Equal("{\"0\":\"images/complaint/t6a.png\",\"1\":\"images/complaint/t6b.png\"}", c["complaint_images"]);
             string caseId = (string)c["case_id"];
             Assert.Matches($"^NO{DateTime.Today:yyMMdd}\\d{{4}}$", caseId);
             Assert.Equal((9600, 1, "PC"), ((int)c["customer_id"], (int)c["product_id"], (string)c["complaint_source"]));
@@ -245,8 +283,11 @@ namespace ZenriTia.Tests
                 "WHERE f.name = 'Technician Forum' AND m.message = @m", "@m", $"Complaint No. {caseId} has been registered successfully!!")) > 0);
             Assert.Contains("\"numbers\":\"9600000001\"", NewBackend());
             Assert.Contains("t6-admin-token", NewBackend());
-            Db.Exec("DELETE FROM tbl_forum_messages WHERE message LIKE @m", "@m", $"%{caseId}%");
-            Db.Exec("DELETE FROM tbl_pc_notifications WHERE message LIKE @m", "@m", $"%{caseId}%");
+            foreach (var id in new[] { caseId, (string)next["case_id"] })
+            {
+                Db.Exec("DELETE FROM tbl_forum_messages WHERE message LIKE @m", "@m", $"%{id}%");
+                Db.Exec("DELETE FROM tbl_pc_notifications WHERE message LIKE @m", "@m", $"%{id}%");
+            }
         }
 
         [Fact]
@@ -405,7 +446,7 @@ namespace ZenriTia.Tests
         [Fact]
         public void SmsLogs_ListsTheSms_ShowsTheServersAnswer_AndJumpsToItsComplaint()
         {
-            Seed(9695, "9600000095", caseId: "96009695");
+            Seed(9695, "9600000095", caseId: "NO2612139695");
             SeedLogAndSms(9695, "9600000095");
             Ui.Run(async () =>
             {
@@ -414,7 +455,7 @@ namespace ZenriTia.Tests
                 var logs = (UCSmsLogs)F<Panel>(main, "panelMain").Controls[0];
                 var grid = F<DataGridView>(logs, "dataGridViewSmsLogs");
                 await Ui.Until(() => grid.Rows.Count > 0);
-                Assert.Equal(("96009695", "9600000095", "Case Generated"), ((string)grid.Rows[0].Cells["case_id"].Value, (string)grid.Rows[0].Cells["mobile"].Value, (string)grid.Rows[0].Cells["case_type"].Value));
+                Assert.Equal(("NO2612139695", "9600000095", "Case Generated"), ((string)grid.Rows[0].Cells["case_id"].Value, (string)grid.Rows[0].Cells["mobile"].Value, (string)grid.Rows[0].Cells["case_type"].Value));
 
                 string seen = null;
                 Ui.OnDialog = f => { seen = string.Join("|", Ui.All<Control>(f).Select(c => c.Text)); f.Close(); };
@@ -425,7 +466,7 @@ namespace ZenriTia.Tests
                 CellClick(logs, "dataGridViewSmsLogs_CellContentClick", grid, "case_id");
                 var list = (UCComplaints)F<Panel>(main, "panelMain").Controls[0];
                 await Ui.Until(() => Grid(list).Rows.Count == 1);
-                Assert.Equal("96009695", Cell(list, "case_id"));
+                Assert.Equal("NO2612139695", Cell(list, "case_id"));
             });
         }
     }

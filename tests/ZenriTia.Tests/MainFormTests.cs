@@ -100,12 +100,15 @@ namespace ZenriTia.Tests
         }
 
         [Fact]
-        public void Technician_FirstSeesOnlyTheComplaintsAssignedToThem()
+        public void Technician_SeesOnlyTheComplaintsAssignedToThem_AlsoInATilesList()
         {
             Ui.Run(async () =>
             {
                 var main = await Session.OpenMainAsync("tech@zenritia.local", "Tech@123");
                 main.togglePanelMain("complaints");
+                Assert.Equal(new[] { "T5-9504" }, await CasesShown(main));
+                main.togglePanelMain("dashboard");
+                Ui.Call(Shown(main), "btnOpenComplaints_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "T5-9504" }, await CasesShown(main));
             });
         }
