@@ -454,13 +454,16 @@ namespace TeldaZo
         }
 
         /// <summary>
-        /// Stops the timer before Application.Exit so no poll runs during shutdown.
+        /// Stops the timer and removes the tray icon before Application.Exit, so no poll runs during
+        /// shutdown and no icon is left to its finalizer.
         /// </summary>
         private void ExitApp()
         {
             StopPollingNotifications();
             AppErrorHandler.HandleCustomMsg("TeldaZo : Exitting the application. Bye.");
             AppErrorHandler.HandleCustomMsg("----------------------------------------------------");
+            notifyIcon.Visible = false;
+            notifyIcon.Dispose();
             Application.Exit();
         }
     }

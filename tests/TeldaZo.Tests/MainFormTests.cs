@@ -160,10 +160,13 @@ namespace TeldaZo.Tests
                 await Task.Delay(100);
             Assert.NotNull(TestEnv.Field<System.Timers.Timer>(form, "_notificationPollingTimer"));
 
+            bool iconDisposed = false;
+            TestEnv.Field<NotifyIcon>(form, "notifyIcon").Disposed += (s, e) => iconDisposed = true;
             string log = NewLog(() => TestEnv.Call(form, "optionExitApp_Click", form, EventArgs.Empty));
             Assert.Contains("Stopped polling for notifications while exiting.", log);
             Assert.Contains("Exitting the application. Bye.", log);
             Assert.Null(TestEnv.Field<System.Timers.Timer>(form, "_notificationPollingTimer"));
+            Assert.True(iconDisposed);
         }
     }
 }
