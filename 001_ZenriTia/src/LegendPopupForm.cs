@@ -18,7 +18,7 @@ namespace ZenriTia
 
     /// <summary>
     /// A borderless popup explaining the row colours of a list: section titles, each followed by
-    /// colour swatches with their meaning. It closes when it loses focus.
+    /// colour swatches with their meaning. It closes when it loses focus or is clicked.
     /// </summary>
     public class LegendPopupForm : Form
     {
@@ -65,7 +65,7 @@ namespace ZenriTia
                 }
                 else if (item is LegendItem legendItem)
                 {
-                    var row = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Margin = new Padding(0) };
+                    var row = new FlowLayoutPanel { AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, WrapContents = false, Margin = new Padding(0) };
                     row.Controls.Add(new Panel
                     {
                         BackColor = legendItem.Color,
@@ -80,6 +80,16 @@ namespace ZenriTia
 
             Size preferred = panelItems.GetPreferredSize(Size.Empty);
             ClientSize = new Size(Math.Max(preferred.Width, 150) + 16, preferred.Height + 16);
+            CloseOnClick(this);
+        }
+
+        private void CloseOnClick(Control control)
+        {
+            control.Click += (s, e) => Close();
+            foreach (Control child in control.Controls)
+            {
+                CloseOnClick(child);
+            }
         }
     }
 }

@@ -163,7 +163,18 @@ namespace ZenriTia.Tests
                 }
 
                 Click(main, "btnLegend");
-                Assert.Contains(Application.OpenForms.Cast<Form>(), f => f is LegendPopupForm && f.Visible);
+                var legend = Application.OpenForms.OfType<LegendPopupForm>().Single(f => f.Visible);
+                // Every entry whole, inside the popup, and each text on one line beside its swatch.
+                foreach (var label in Ui.All<Label>(legend))
+                {
+                    Assert.True(legend.ClientRectangle.Contains(legend.RectangleToClient(label.RectangleToScreen(label.ClientRectangle))), label.Text);
+                }
+                foreach (var row in Ui.All<FlowLayoutPanel>(legend).Where(p => p.Controls.Count == 2))
+                {
+                    Assert.True(row.Controls[1].Left >= row.Controls[0].Right && row.Controls[1].Top < row.Controls[0].Bottom, row.Controls[1].Text);
+                }
+                Ui.Click(Ui.All<Label>(legend).Last());
+                await Ui.Until(() => !legend.Visible);
 
                 Ui.Answer = DialogResult.No;
                 CellClick(list, Act, Grid(list), "del_act");
