@@ -1235,9 +1235,8 @@ namespace ZenriTia
             };
         }
         /// <summary>
-        /// Every styled button has DialogResult OK. A click therefore ends a modal dialog with OK
-        /// unless the handler runs first and returns without closing it. Forms that validate depend
-        /// on the handler's own close call.
+        /// A styled button has no DialogResult, so a click never ends a modal dialog by itself:
+        /// the handler closes it after a success and leaves it open, as typed, after a refusal.
         /// </summary>
         public static Button CreateStyledButton(string text="Submit", int LeftPostion = 80)
         {
@@ -1248,7 +1247,6 @@ namespace ZenriTia
                 Width = 130,
                 Height = 40,
                 Top = 10,
-                DialogResult = DialogResult.OK,
                 BackColor = Color.DodgerBlue,
                 Cursor = Cursors.Hand,
                 FlatStyle = FlatStyle.Flat,

@@ -221,14 +221,17 @@ namespace ZenriTia.Tests
             {
                 var main = await Session.OpenMainAsync();
                 const string name = "T10 New Forum";
-                string typed = "  ";
                 // A message box opened from the dialog is answered by the watcher, so the dialog is
-                // filled after the watcher's turn.
-                Ui.OnDialog = d => d.BeginInvoke((Action)(() => { Ui.All<Bunifu.UI.WinForms.BunifuTextBox>(d).Single().Text = typed; Ui.Click(Submit(d)); }));
+                // filled after the watcher's turn. A refused name leaves the dialog open.
+                Ui.OnDialog = d => d.BeginInvoke((Action)(() =>
+                {
+                    Ui.All<Bunifu.UI.WinForms.BunifuTextBox>(d).Single().Text = "  ";
+                    Ui.Click(Submit(d));
+                    Ui.All<Bunifu.UI.WinForms.BunifuTextBox>(d).Single().Text = name;
+                    Ui.Click(Submit(d));
+                }));
                 Utility(main, "Add Forum").PerformClick();
-                Assert.Equal("Please enter a forum name.", Ui.Messages.Last());
-                typed = name;
-                Utility(main, "Add Forum").PerformClick();
+                Assert.Contains("Please enter a forum name.", Ui.Messages);
                 await Ui.Until(() => Count($"SELECT COUNT(*) FROM tbl_forums WHERE name = '{name}'") == 1);
                 string id = Db.Scalar($"SELECT forum_id FROM tbl_forums WHERE name = '{name}'").ToString();
 
@@ -244,7 +247,9 @@ namespace ZenriTia.Tests
                     done = true;
                 };
                 Utility(main, "Assign Forum Users").PerformClick();
-                await Ui.Until(() => done && Count($"SELECT COUNT(*) FROM tbl_forum_users WHERE forum_id = {id}") == 2);
+                // A dialog closes itself after its save: the next one opens after that.
+                bool Closed() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal);
+                await Ui.Until(() => done && Closed() && Count($"SELECT COUNT(*) FROM tbl_forum_users WHERE forum_id = {id}") == 2);
 
                 string[] offered = null;
                 Ui.OnDialog = d => d.BeginInvoke((Action)(() =>
@@ -252,16 +257,16 @@ namespace ZenriTia.Tests
                     var dropdown = Ui.All<ComboBox>(d).Single();
                     var items = dropdown.Items.Cast<object>().Select(o => o.ToString()).ToArray();
                     dropdown.SelectedItem = name;
-                    Ui.Click(Submit(d));
+                    // Answered No, the dialog stays open for the Yes.
+                    foreach (var answer in new[] { DialogResult.No, DialogResult.Yes })
+                    {
+                        Ui.Answer = answer;
+                        Ui.Click(Submit(d));
+                    }
                     offered = items;
                 }));
-                foreach (var answer in new[] { DialogResult.No, DialogResult.Yes })
-                {
-                    Ui.Answer = answer;
-                    offered = null;
-                    Utility(main, "Delete Forum").PerformClick();
-                    await Ui.Until(() => offered != null);
-                }
+                Utility(main, "Delete Forum").PerformClick();
+                await Ui.Until(() => offered != null && Closed());
                 Assert.Contains("Deletion of forum was cancelled.", Ui.Messages);
                 Assert.DoesNotContain("General Forum", offered);
                 await Ui.Until(() => Count($"SELECT COUNT(*) FROM tbl_forums WHERE forum_id = {id}") == 0);

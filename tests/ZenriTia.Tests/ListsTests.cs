@@ -204,11 +204,19 @@ namespace ZenriTia.Tests
                 main.BeginInvoke(new Action(() => Utility(main, "Add Product Colour").PerformClick()));
                 await Ui.Until(() => dialog != null);
                 var submit = Ui.All<Control>(dialog).First(c => c.Text == "Submit");
-                Ui.Click(submit);
+                var name = Ui.All<BunifuTextBox>(dialog).Single();
+                name.Text = "   ";
+                // Posted, as a click is, so that the dialog's own loop runs on once the handler returns.
+                bool refused = false;
+                dialog.BeginInvoke(new Action(() => { Ui.Click(submit); refused = true; }));
+                await Ui.Until(() => refused);
                 await Expect("Please enter a color name.");
-                Ui.All<BunifuTextBox>(dialog).Single().Text = "T9 Teal";
+                Assert.True(dialog.Modal);
+                Assert.Equal("   ", name.Text);
+                name.Text = "T9 Teal";
                 Ui.Click(submit);
                 await Expect("Color added successfully.");
+                await Ui.Until(() => !dialog.Modal);
                 Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM tbl_product_colors WHERE name = 'T9 Teal'"));
             });
         }

@@ -189,7 +189,7 @@ namespace ZenriTia.Tests
                 await Ui.Until(() => dialog != null);
                 Ui.All<RadioButton>(dialog).Single(r => r.Text.StartsWith(all ? "Clear All" : "Clear My")).Checked = true;
                 Ui.Click(Ui.All<Button>(dialog).Single(b => b.Text == "Submit"));
-                await Ui.Until(() => Ui.Messages.Contains(message));
+                await Ui.Until(() => Ui.Messages.Contains(message) && !dialog.Modal);
             });
             var left = Db.Rows("SELECT entity_id FROM tbl_edit_locks WHERE entity_id IN ('9500', '9501')").Select(r => r["entity_id"]);
             Assert.Equal(all ? new object[0] : new object[] { "9501" }, left);
