@@ -315,7 +315,7 @@ namespace ZenriTia
                     }
                     else
                     {
-                        GlobalMsgs.ShowMessageBox("GeneralSuccess", $"The activity log was exported to {filePath}");
+                        GlobalMsgs.ShowMessageBox("GeneralSuccess", $"The activity log was exported to {filePath}" + (deleteAfterExport ? " and the exported entries were deleted." : ""));
                     }
                 }
                 catch (Exception ex)

@@ -162,9 +162,9 @@ namespace ZenriTia
             // Optionally delete exported rows
             if (deleteAfterExport)
             {
-                // Deletes every row in the table, including rows logged after the select above,
-                // not only those written to the file.
-                await sqlDatabase.DeleteDataAsync(LogTable, "1=1", new Dictionary<string, object>()); // delete all
+                // Only the rows written to the file go: rows logged after the select have higher ids.
+                var parameters = new Dictionary<string, object> { { "lastLogId", logs.Max(l => Convert.ToInt64(l["log_id"])) } };
+                await sqlDatabase.DeleteDataAsync(LogTable, "log_id <= @lastLogId", parameters);
             }
 
             return fullPath;

@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Forms;
+using MySqlConnector;
 using Xunit;
 
 namespace ZenriTia.Tests
@@ -238,8 +239,23 @@ namespace ZenriTia.Tests
                 };
                 Utility(main, "Export Activity Log");
                 await Ui.Until(() => Ui.Messages.Any(m => m.Contains(folder)));
+                string csv = Directory.GetFiles(folder, "activity_log_*.csv").Single();
+                Assert.Contains("\"T5 test\"", File.ReadAllText(csv));
+                File.Delete(csv);
+
+                // Export and clear: a row committed after the export has read the log is not deleted.
+                using (var conn = new MySqlConnection(Globals.SQLConnectionStr))
+                {
+                    conn.Open();
+                    var later = conn.BeginTransaction();
+                    new MySqlCommand("INSERT INTO tbl_activity_logs (user_id, entity_id, message) VALUES (1, 9501, 'T5 test')", conn, later).ExecuteNonQuery();
+                    Utility(main, "Export and Clear Activity Log");
+                    await Ui.Until(() => Directory.GetFiles(folder, "activity_log_*.csv").Length == 1);
+                    later.Commit();
+                }
+                await Ui.Until(() => Ui.Messages.Any(m => m.EndsWith("and the exported entries were deleted.")));
+                Assert.Equal(new object[] { 9501 }, Db.Rows("SELECT entity_id FROM tbl_activity_logs").Select(r => r["entity_id"]));
             });
-            Assert.Contains("\"T5 test\"", File.ReadAllText(Directory.GetFiles(folder, "activity_log_*.csv").Single()));
             Directory.Delete(folder, true);
         }
     }
