@@ -191,7 +191,8 @@ namespace ZenriTia.Tests
                 var main = await Session.OpenMainAsync();
                 main.togglePanelMain("complaints");
                 var list = (UCComplaints)Ui.Field<Panel>(main, "panelMain").Controls[0];
-                Ui.Call(list, "ShowFullDetailsDialog", "9702");
+                // From the message loop, as a click comes: the dialog may open before the call returns.
+                list.BeginInvoke(new Action(() => Ui.Call(list, "ShowFullDetailsDialog", "9702")));
                 await Ui.Until(() => Application.OpenForms.Cast<Form>().Any(f => Ui.All<UCEditComplaint>(f).Any()));
                 var edit = Application.OpenForms.Cast<Form>().SelectMany(f => Ui.All<UCEditComplaint>(f)).Single();
                 await Ui.Until(() => Ui.Field<object>(edit, "currentComplaint") != null);

@@ -116,10 +116,10 @@ namespace ZenriTia.Tests
             Ui.Run(async () =>
             {
                 var row = new ContactRowControl { PartyId = partyId, ContactName = name, Mobile = mobile };
-                // The lookup of a ten-digit number answers later: marked taken meanwhile, a free
-                // number's answer clears the mark, and a taken one's sets it.
-                if (mobile.Length == 10) typeof(ContactRowControl).GetField("isMobileTaken", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(row, true);
+                // The lookup of a ten-digit number answers later.
                 await Ui.Until(() => row.ValidateRow(2, out _) == (error == null));
+                // The server answers the row's own lookup before the same one asked after it.
+                await new MySqlService().CheckMobileNumber(mobile, partyId);
                 Assert.Equal(error == null, row.ValidateRow(2, out string message));
                 Assert.Equal(error ?? "", message);
             });
@@ -140,7 +140,9 @@ namespace ZenriTia.Tests
         {
             Form dialog = null;
             Ui.OnDialog = f => dialog = f;
-            Utility(main, "Add Product").PerformClick();
+            // Clicked from the message loop, as a user's click comes: the dialog may open before the
+            // click returns, and this test goes on while it is open.
+            main.BeginInvoke(new Action(() => Utility(main, "Add Product").PerformClick()));
             await Ui.Until(() => dialog != null && Ui.All<UCAddProduct>(dialog).Any());
             return Ui.All<UCAddProduct>(dialog).Single();
         }
