@@ -26,8 +26,12 @@ namespace ZenriTia.Tests
             Db.Exec("INSERT INTO tbl_forum_users (forum_id, user_id) VALUES (9801, 9801), (9801, 9802), (9801, 9803)");
         }
 
+        /// <summary>The chat screens opened so far: a poll of theirs still running may yet mark messages read.</summary>
+        private static readonly System.Collections.Generic.List<UCChats> opened = new System.Collections.Generic.List<UCChats>();
+
         public void Dispose()
         {
+            System.Threading.SpinWait.SpinUntil(() => opened.TrueForAll(c => !Ui.Field<bool>(c, "isPolling")), 60000);
             Db.Exec("DELETE FROM tbl_chats WHERE sender_id BETWEEN 9800 AND 9899 OR receiver_id BETWEEN 9800 AND 9899");
             Db.Exec("DELETE FROM tbl_forums WHERE forum_id = 9801 OR name LIKE 'T10 %'");
             Db.Exec("DELETE FROM tbl_forum_users WHERE user_id BETWEEN 9800 AND 9899");
@@ -53,6 +57,7 @@ namespace ZenriTia.Tests
         {
             main.togglePanelMain("chats");
             var chats = (UCChats)Ui.Field<Panel>(main, "panelMain").Controls[0];
+            opened.Add(chats);
             await Ui.Until(() => chats.IsReady && Ui.Field<FlowLayoutPanel>(chats, "flowPanelUsersList").Controls.OfType<Button>().Any(b => b.Name == Gita));
             return chats;
         }

@@ -251,7 +251,8 @@ namespace ZenriTia.Tests
                 if (editExisting)
                 {
                     var payments = Ui.Field<DataGridView>(edit, "dataGridViewPayments");
-                    Ui.Call(edit, "dataGridViewPayments_CellContentClick", payments, new DataGridViewCellEventArgs(payments.Columns["edit_act"].Index, 0));
+                    // From the message loop: the dialog may open before the click returns.
+                    edit.BeginInvoke((Action)(() => Ui.Call(edit, "dataGridViewPayments_CellContentClick", payments, new DataGridViewCellEventArgs(payments.Columns["edit_act"].Index, 0))));
                     await Ui.Until(() => dialogs.Count > 1);
                     amount = Ui.All<Control>(dialogs[1]).First(c => c.Text == (id == "9201" ? "1000.00" : "1180.00"));
                     submit = Ui.All<Button>(dialogs[1]).First(b => b.Text == "Submit");
