@@ -21,13 +21,25 @@ namespace ZenriTia.Tests
             return cmd;
         }
 
-        /// <summary>Runs a statement; values come in name, value pairs.</summary>
+        /// <summary>
+        /// Runs a statement; values come in name, value pairs. A statement chosen as a deadlock's
+        /// victim (the program writing the same rows) is run again, as the server asks.
+        /// </summary>
         public static int Exec(string sql, params object[] values)
         {
-            using (var conn = new MySqlConnection(Globals.SQLConnectionStr))
+            for (int attempt = 1; ; attempt++)
             {
-                conn.Open();
-                return Command(conn, sql, values).ExecuteNonQuery();
+                try
+                {
+                    using (var conn = new MySqlConnection(Globals.SQLConnectionStr))
+                    {
+                        conn.Open();
+                        return Command(conn, sql, values).ExecuteNonQuery();
+                    }
+                }
+                catch (MySqlException ex) when (ex.ErrorCode == MySqlErrorCode.LockDeadlock && attempt < 5)
+                {
+                }
             }
         }
 

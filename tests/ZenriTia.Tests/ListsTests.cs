@@ -168,7 +168,7 @@ namespace ZenriTia.Tests
                 var edit = await OpenDialog<UCAddProduct>(grid, id, "edit_act", p => p.GstRate == "18");
                 FillProduct(edit, "T9 KETTLE", "84713010", "12");
                 await Expect("Product details saved successfully!");
-                await Ui.Until(() => (string)grid.Rows[0].Cells["gst_rate"].Value == "12");
+                await Ui.Until(() => grid.Rows.Count > 0 && (string)grid.Rows[0].Cells["gst_rate"].Value == "12");
                 Assert.Equal("84713010", Db.Scalar("SELECT hsn_code FROM tbl_products WHERE product_id = @id", "@id", id));
                 await Ui.Until(() => !Locked(id, "products"));
 
