@@ -116,9 +116,13 @@ namespace ZenriTia.Tests
                 await Ui.Until(() => Ui.Field<Control>(main, "btnChats").Text == "Chats (1)");
 
                 var loadMore = Ui.Field<FlowLayoutPanel>(chats, "flowPanelMessages").Controls.OfType<Button>().Single(b => b.Name == "btnLoadMore");
+                var listener = Ui.Field<System.Timers.Timer>(chats, "_chatPollingTimer");
                 Ui.Click(loadMore);
                 await Ui.Until(() => Bubbles(chats).Length == 25);
                 Assert.Equal(Enumerable.Range(1, 25).Select(i => "m" + i), Bubbles(chats));
+                // Load More marks the conversation read once more and then starts a new listener:
+                // that write is done before the next test seeds unread messages.
+                await Ui.Until(() => Ui.Field<System.Timers.Timer>(chats, "_chatPollingTimer") is System.Timers.Timer t && t != listener);
             });
         }
 

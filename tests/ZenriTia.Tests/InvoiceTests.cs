@@ -251,6 +251,8 @@ namespace ZenriTia.Tests
                 if (editExisting)
                 {
                     var payments = Ui.Field<DataGridView>(edit, "dataGridViewPayments");
+                    // The payments are listed after the items.
+                    await Ui.Until(() => payments.Rows.Count > 0);
                     // From the message loop: the dialog may open before the click returns.
                     edit.BeginInvoke((Action)(() => Ui.Call(edit, "dataGridViewPayments_CellContentClick", payments, new DataGridViewCellEventArgs(payments.Columns["edit_act"].Index, 0))));
                     await Ui.Until(() => dialogs.Count > 1);
