@@ -82,10 +82,13 @@ namespace TeldaZo.Tests
             }
         }
 
+        /// <summary>The day's log, read without refusing the program's own appends meanwhile.</summary>
         public static string Log()
         {
             var file = Path.Combine(Globals.AppDirectory, "logs", $"{DateTime.Now:dd-MM-yyyy}.log");
-            return File.Exists(file) ? File.ReadAllText(file) : "";
+            if (!File.Exists(file)) return "";
+            using (var reader = new StreamReader(new FileStream(file, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                return reader.ReadToEnd();
         }
 
         public static object Call(object target, string method, params object[] args)
