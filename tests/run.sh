@@ -13,7 +13,8 @@ Xvfb :97 -screen 0 1600x1000x24 -ac >/dev/null 2>&1 &
 xvfb=$!
 export DISPLAY=:97
 servers=""
-stop() { [ -n "$servers" ] && kill "$servers" 2>/dev/null && wait "$servers" 2>/dev/null; kill "$xvfb" 2>/dev/null; }
+# Xvfb is waited for too: a next run's display can't start while this one still holds :97.
+stop() { [ -n "$servers" ] && kill "$servers" 2>/dev/null && wait "$servers" 2>/dev/null; kill "$xvfb" 2>/dev/null && wait "$xvfb" 2>/dev/null; }
 trap stop EXIT
 for i in $(seq 1 300); do [ -S /tmp/.X11-unix/X97 ] && break; sleep 0.1; done
 
