@@ -77,16 +77,17 @@ namespace ZenriTia
                             // Split condition into column and operator/value
                             string[] conditionParts = condition.Split(new char[] { ' ' }, 2);
 
-                            // The prefix goes onto the text before the first space. For example,
-                            // "status = 2" becomes "c.status = 2" and "name LIKE '%a b%'" becomes
-                            // "c.name LIKE '%a b%'".
+                            // The prefix goes onto the column in the text before the first space, inside
+                            // a function's brackets. For example, "status = 2" becomes "c.status = 2",
+                            // "name LIKE '%a b%'" becomes "c.name LIKE '%a b%'" and
+                            // "DATE(date_at) = CURDATE()" becomes "DATE(c.date_at) = CURDATE()".
                             if (conditionParts.Length > 1)
                             {
                                 string columnName = conditionParts[0];
                                 string remainingPart = conditionParts[1];
                                 // The "c." alias must match the table alias used by the export
                                 // query that receives this clause.
-                                conditions[i] = "c." + columnName + " " + remainingPart;
+                                conditions[i] = columnName.Insert(columnName.LastIndexOf('(') + 1, "c.") + " " + remainingPart;
                             }
                             else
                             {

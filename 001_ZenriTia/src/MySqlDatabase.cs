@@ -299,8 +299,8 @@ namespace ZenriTia
             var parameters = new Dictionary<string, object>();
             var sqlBuilder = new StringBuilder(rawWhere);
 
-            // Pattern to match: column LIKE 'value'
-            var pattern = new Regex(@"(?<column>\w+)\s+(?<operator>LIKE|=)\s+'(?<value>[^']*)'", RegexOptions.IgnoreCase);
+            // Pattern to match: column LIKE 'value', where a doubled quote ('') stands for one quote of the value
+            var pattern = new Regex(@"(?<column>\w+)\s+(?<operator>LIKE|=)\s+'(?<value>(?:[^']|'')*)'", RegexOptions.IgnoreCase);
 
             int paramIndex = 0;
 
@@ -310,7 +310,7 @@ namespace ZenriTia
 
                 string column = match.Groups["column"].Value;
                 string operatorValue = match.Groups["operator"].Value.ToUpper();
-                string value = match.Groups["value"].Value;
+                string value = match.Groups["value"].Value.Replace("''", "'");
 
                 string paramName = $"{column}_{paramIndex}";
                 parameters[paramName] = value;

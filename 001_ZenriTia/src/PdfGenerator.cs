@@ -62,9 +62,10 @@ namespace ZenriTia
                 // 1) Empty line for spacing
                 Paragraph spacing = new Paragraph();
                 bool gstOnly = false;
-                // Budget of product-table rows kept blank-filled so the page layout stays fixed.
+                // Budget of product-table rows kept blank-filled so the page layout stays fixed,
+                // leaving room for the E. & O.E. row and the footer on the same page.
                 // Tax rows and the discount row are taken out of this budget below.
-                int totalItems = 16;
+                int totalItems = 15;
 
                 // 2) Company info
                 string cName = companyData["name"];
@@ -192,14 +193,14 @@ namespace ZenriTia
                 if (gstGrouped.Count == 2 && gstOnly)
                 {
                     // Each extra rate group adds two rows (CGST and SGST) when split. For example,
-                    // 2 groups take the budget from 16 to 14.
+                    // 2 groups take the budget from 15 to 13.
                     int usage = ((gstGrouped.Count - 1) * 2);
                     totalItems -= usage;
                 }
                 else if (gstGrouped.Count == 2 && !gstOnly)
                 {
                     // Under IGST each extra rate adds one row. For example, 2 groups take the
-                    // budget from 16 to 15.
+                    // budget from 15 to 14.
                     int usage = ((gstGrouped.Count - 1));
                     totalItems -= usage;
                 }

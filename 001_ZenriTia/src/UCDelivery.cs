@@ -78,7 +78,8 @@ namespace ZenriTia
         public async Task FilterDeliveryData(string searchTerm, string userType)
         {
             string loggedInUserName = Globals.LoggedInUserName;
-            string whereCondition = sqlService.BuildWhereCondition("delivery", searchTerm);
+            // An empty term lists every row, also those whose searched columns are NULL.
+            string whereCondition = string.IsNullOrEmpty(searchTerm) ? "WHERE 1" : sqlService.BuildWhereCondition("delivery", searchTerm);
 
             // Delivery users can see only their own data
             if (userType == Globals.UserTypes["Delivery"])

@@ -119,7 +119,8 @@ namespace ZenriTia
         public async Task FilterGodownData(string searchTerm, string userType)
         {
             string loggedInUserName = Globals.LoggedInUserName;
-            string whereCondition = sqlService.BuildWhereCondition("godown", searchTerm);
+            // An empty term lists every row, also those whose searched columns are NULL.
+            string whereCondition = string.IsNullOrEmpty(searchTerm) ? "WHERE 1" : sqlService.BuildWhereCondition("godown", searchTerm);
 
             // Godown owners are limited to rows they added; other user types get the search alone.
             if (userType == Globals.UserTypes["Godowner"])

@@ -21,6 +21,8 @@ namespace ZenriTia.Tests
             Db.Exec("REPLACE INTO tbl_users (user_id, first_name, last_name, email, password, user_type, status, device_id, pc_use_status) VALUES " +
                 "(9601, 'Six', 'Admin', 't6admin@zenritia.local', 'T6@123', 'Admin', 1, 't6-admin-token', 0), " +
                 "(9602, 'Tara', 'Sixer', 't6tech@zenritia.local', 'T6@123', 'Technician', 1, 't6-tech-token', 1)");
+            // The Admin and Sub Admin that the notices of a new or assigned complaint go to are active and in use.
+            Db.Exec("UPDATE tbl_users SET status = 1, pc_use_status = 1 WHERE user_id IN (1, 2)");
             Db.Exec("INSERT INTO tbl_customers (customer_id, name, mobile, house_no, area, city, state, pin_code) " +
                 "VALUES (9600, 'Asha Six', '9600000001', '12 B', 'Sector 6', 'Noida', 'Uttar Pradesh', '201301')");
         }
@@ -132,6 +134,7 @@ namespace ZenriTia.Tests
         public void List_CasesOfAMobile_DeleteAfterYes_ExportOfPlainSearchedAndTileLists_Legend()
         {
             Seed(9660, "9600000060"); Seed(9661, "9600000060");
+            Db.Exec("UPDATE tbl_complaints SET date_at = NOW() WHERE complaint_id = 9661");
             string file = Path.Combine(Path.GetTempPath(), "t6-export.xlsx");
             Ui.Run(async () =>
             {
@@ -166,6 +169,11 @@ namespace ZenriTia.Tests
                 Ui.Call(F<Panel>(main, "panelMain").Controls[0], "btnOpenComplaints_Click", null, EventArgs.Empty);
                 await Ui.Until(() => F<Panel>(main, "panelMain").Controls[0] is UCComplaints tile && Grid(tile).Rows.Count > 0);
                 Assert.EndsWith($"of {Db.Scalar("SELECT COUNT(*) FROM tbl_complaints WHERE status = '0'")} records", F<Label>(main, "lblRange").Text);
+                await Export();
+                main.togglePanelMain("dashboard");
+                Ui.Call(F<Panel>(main, "panelMain").Controls[0], "btnTodayComplaints_Click", null, EventArgs.Empty);
+                await Ui.Until(() => F<Panel>(main, "panelMain").Controls[0] is UCComplaints tile && Grid(tile).Rows.Count > 0);
+                Assert.EndsWith($"of {Db.Scalar("SELECT COUNT(*) FROM tbl_complaints WHERE DATE(date_at) = CURDATE()")} records", F<Label>(main, "lblRange").Text);
                 await Export();
 
                 Ui.Messages.Clear();

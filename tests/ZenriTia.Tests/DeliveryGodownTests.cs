@@ -130,6 +130,8 @@ namespace ZenriTia.Tests
         public void DeliveryList_ShowsADeliveryUserOnlyTheirOwn_NewestFirst_Searches_AndOpensTheDetails()
         {
             Db.Exec("INSERT INTO tbl_deliveries (add_by, customer_name, mobile, status, date_at) VALUES " +
+                "('T11 Delivery', NULL, NULL, 'Open', NOW() - INTERVAL 4 DAY), " +
+                "('T11 Delivery', 'T11 D''Souza', '9876593113', 'Open', NOW() - INTERVAL 3 DAY), " +
                 "('T11 Delivery', 'T11 Older', '9876593111', 'Closed', NOW() - INTERVAL 2 DAY), " +
                 "('T11 Delivery', 'T11 Newer', '9876593112', 'Open', NOW() - INTERVAL 1 HOUR), " +
                 "('T11 Other', 'T11 Foreign', '9876593112', 'Open', NOW())");
@@ -138,7 +140,13 @@ namespace ZenriTia.Tests
                 var list = await Open<UCDelivery>("t11del@zenritia.local", "delivery");
                 var grid = Ui.Field<DataGridView>(list, "dataGridViewDelivery");
                 await Ui.Until(() => grid.Rows.Count > 0);
-                Assert.Equal(new[] { "T11 Newer", "T11 Older" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["customer_name"].Value));
+                // Opened from its button, the list also shows the row whose searched columns are NULL.
+                Assert.Equal(new[] { "T11 Newer", "T11 Older", "T11 D'Souza", "N/A" }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["customer_name"].Value));
+
+                // A search with an apostrophe finds its row.
+                Ui.Call(Ui.Field<UCSearch>(list.FindForm(), "ucSearch"), "performSearch", "D'Souza");
+                await Ui.Until(() => grid.Rows.Count == 1);
+                Assert.Equal("T11 D'Souza", grid.Rows[0].Cells["customer_name"].Value);
 
                 // A search keeps to the user's own rows.
                 Ui.Call(Ui.Field<UCSearch>(list.FindForm(), "ucSearch"), "performSearch", "9876593112");
@@ -201,7 +209,7 @@ namespace ZenriTia.Tests
         {
             Db.Exec("INSERT INTO tbl_godown (seller_name, customer_name, godowner_name, godown_type, status, product_detail, customer_detail, invoice) VALUES " +
                 "('T11 Supplier Two', 'T11 Shop One', 'T11 Godowner', 'out', 1, @p, '{\"Mobile\":\"9876593111\"}', 'T11-INV'), " +
-                "('T11 Supplier Two', NULL, 'T11 Godowner', 'in', 1, @p, NULL, NULL), " +
+                "(NULL, NULL, 'T11 Godowner', 'in', 1, @p, NULL, NULL), " +
                 "('T11 Supplier Two', NULL, 'T11 Other', 'in', 1, @p, NULL, NULL)",
                 "@p", "[{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"2\"},{\"name\":\"RO\",\"quantity\":\"3\"}]");
             Ui.Run(async () =>
