@@ -137,8 +137,9 @@ namespace ZenriTia.Tests
             });
             Assert.Equal(save, File.Exists(path));
             if (!save) return;
-            Assert.Equal(1, new PdfReader(File.ReadAllBytes(path)).NumberOfPages);
-            string text = PdfText(File.ReadAllBytes(path), out byte[] qr);
+            byte[] pdf = File.ReadAllBytes(path);
+            Assert.Equal(1, new PdfReader(pdf).NumberOfPages);
+            string text = PdfText(pdf, out byte[] qr);
             foreach (var part in new[] { "(This is a Computer Generated Invoice)", "(MMPL Demo Pvt Ltd)", "(GSTIN: 09AAACM1234A1Z5)", "(T8 Noida Traders)", "(GSTIN: 09ABCDE1234F1Z5)",
                 "(MMPL/UP/25-26/9201)", "(WLX-9201)", "(T8 Water Purifier)", "(84212110)", "(CGST @ 9%)", "(SGST @ 9%)", "( 0.25)", "( 2,360.00)",
                 "(E. & O.E.)", "(INR Two Thousand Three Hundred and Sixty Rupees Only)", "(Scan to Pay)", "(000123456789)", "(DEMO0000123)" })
