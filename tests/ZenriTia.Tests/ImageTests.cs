@@ -149,6 +149,8 @@ namespace ZenriTia.Tests
                 await Upload(up, 0);
                 Assert.Contains(Ui.Messages, m => m.StartsWith(GlobalMsgs.MSG_IMG_UPLOAD_ERROR));
                 Assert.Empty(Ui.Field<Dictionary<string, string>>(up, "uploadedImageUrls"));
+                up.FindForm().Close();
+                await Ui.Until(() => Ui.Messages.Contains("0 image(s) uploaded successfully."));
             });
         }
 

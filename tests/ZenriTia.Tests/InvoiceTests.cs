@@ -224,8 +224,10 @@ namespace ZenriTia.Tests
                 }
                 Assert.EndsWith(" 0.00", Ui.Field<Label>(edit, "lblBalance").Text);
 
+                var listed = Row(list, "9201");
                 Ui.Click(Ui.Field<Button>(edit, "btnSendSms"));
-                await Ui.Until(() => Ui.Messages.Contains("Invoice SMS sent successfully!"));
+                // The list reloads after the SMS too; waited for, so that it ends within this test.
+                await Ui.Until(() => Ui.Messages.Contains("Invoice SMS sent successfully!") && Row(list, "9201") != null && Row(list, "9201") != listed);
             });
             Assert.Contains("\"numbers\":\"9876509201\",\"variables_values\":\"MMPL/UP/25-26/9201|2360.00\"", NewLog());
         }
@@ -262,7 +264,10 @@ namespace ZenriTia.Tests
                     submit = Ui.All<Button>(dialogs[1]).First(b => b.Text == "Submit");
                 }
                 amount.Text = pay;
+                var listed = Row(list, id);
                 Assert.EndsWith(message, await Submit(submit));
+                // A saved payment reloads the list; waited for, so that it ends within this test.
+                if (message.EndsWith("successfully.")) await Ui.Until(() => Row(list, id) != null && Row(list, id) != listed);
                 // Nested modal loops left open keep Mono from exiting: close them innermost first.
                 foreach (var dialog in Enumerable.Reverse(dialogs)) dialog.Close();
                 await Ui.Until(() => dialogs.All(d => !d.Visible));
@@ -289,7 +294,7 @@ namespace ZenriTia.Tests
                 Ui.Field<TextBox>(master, "txtOrderNo").Text = "WLX-9201-T8";
                 items.Rows[0].Cells["quantity"].Value = "3";
                 Assert.Equal("Invoice updated successfully.", await Submit(Ui.Field<Button>(master, "btnUpdate")));
-                await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCInvoices);
+                await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCInvoices reloaded && Row(reloaded, "9201") != null);
             });
             var invoice = Db.Rows("SELECT order_no, grand_total FROM tbl_invoices WHERE invoice_id = 9201")[0];
             Assert.Equal("WLX-9201-T8", invoice["order_no"]);

@@ -68,7 +68,8 @@ namespace ZenriTia.Tests
         private static async Task Expect(string text)
         {
             await Ui.Until(() => Ui.Messages.Any(m => m.Contains(text)));
-            Ui.Messages.Clear();
+            // A message that came after it stays for the next Expect.
+            Ui.Messages.RemoveRange(0, Ui.Messages.FindIndex(m => m.Contains(text)) + 1);
         }
 
         [Fact]
@@ -101,7 +102,10 @@ namespace ZenriTia.Tests
                 await Search(main, grid, "9876599012");
                 ClickCell(grid, "9901", "del_act");
                 await Expect("This will delete all the invoices made for this shopkeeper");
-                await Ui.Until(() => (long)Db.Scalar("SELECT COUNT(*) FROM tbl_parties WHERE party_id = 9901") == 0);
+                await Expect("Shopkeeper deleted successfully.");
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM tbl_parties WHERE party_id = 9901"));
+                // The list reloads its emptied search; waited for, so that its message shows within this test.
+                await Expect("No records found.");
             });
         }
 

@@ -40,7 +40,8 @@ namespace ZenriTia.Tests
 
         /// <summary>Waits until a list has loaded: its pager shows, or "no data" was said.</summary>
         private static Task Loaded(MainForm main, int messages) =>
-            Ui.Until(() => Ui.Field<FlowLayoutPanel>(main, "flowPanelPager").Visible || Ui.Messages.Count > messages);
+            // An add screen's own "No users found." is not the list's answer.
+            Ui.Until(() => Ui.Field<FlowLayoutPanel>(main, "flowPanelPager").Visible || Ui.Messages.Skip(messages).Contains("No records found."));
 
         private static void Utility(MainForm main, string text) =>
             main.BeginInvoke((Action)(() => Ui.Field<ToolStripDropDownButton>(main, "menuUtilities").DropDownItems
@@ -173,8 +174,10 @@ namespace ZenriTia.Tests
                 Ui.Click(prev);
                 await Ui.Until(() => range.Text.EndsWith("1 - 50 of 52 records"));
 
+                int messages = Ui.Messages.Count;
                 main.HandleEditEvent(null, new EditCompletedEventArgs("shopkeepers"));
                 Assert.IsType<UCParties>(Shown(main));
+                await Loaded(main, messages);
             });
         }
 
