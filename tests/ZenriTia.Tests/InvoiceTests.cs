@@ -57,6 +57,10 @@ namespace ZenriTia.Tests
         private static DataGridViewRow Row(UCInvoices list, string id) =>
             Grid(list).Rows.Cast<DataGridViewRow>().FirstOrDefault(r => (string)r.Cells["document"].Value == id);
 
+        /// <summary>Waits until the list shows the invoice's row anew: a save reloads it, and the reload ends within the test.</summary>
+        private static Task Reloaded(UCInvoices list, string id, DataGridViewRow listed) =>
+            Ui.Until(() => Row(list, id) is DataGridViewRow row && row != listed);
+
         private static void ClickCell(UCInvoices list, string id, string column) =>
             Ui.Call(list, "dataGridViewInvoices_CellContentClick", Grid(list), new DataGridViewCellEventArgs(Grid(list).Columns[column].Index, Row(list, id).Index));
 
@@ -226,8 +230,8 @@ namespace ZenriTia.Tests
 
                 var listed = Row(list, "9201");
                 Ui.Click(Ui.Field<Button>(edit, "btnSendSms"));
-                // The list reloads after the SMS too; waited for, so that it ends within this test.
-                await Ui.Until(() => Ui.Messages.Contains("Invoice SMS sent successfully!") && Row(list, "9201") != null && Row(list, "9201") != listed);
+                await Ui.Until(() => Ui.Messages.Contains("Invoice SMS sent successfully!"));
+                await Reloaded(list, "9201", listed);
             });
             Assert.Contains("\"numbers\":\"9876509201\",\"variables_values\":\"MMPL/UP/25-26/9201|2360.00\"", NewLog());
         }
@@ -266,8 +270,7 @@ namespace ZenriTia.Tests
                 amount.Text = pay;
                 var listed = Row(list, id);
                 Assert.EndsWith(message, await Submit(submit));
-                // A saved payment reloads the list; waited for, so that it ends within this test.
-                if (message.EndsWith("successfully.")) await Ui.Until(() => Row(list, id) != null && Row(list, id) != listed);
+                if (message.EndsWith("successfully.")) await Reloaded(list, id, listed);
                 // Nested modal loops left open keep Mono from exiting: close them innermost first.
                 foreach (var dialog in Enumerable.Reverse(dialogs)) dialog.Close();
                 await Ui.Until(() => dialogs.All(d => !d.Visible));
