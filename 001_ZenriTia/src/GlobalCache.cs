@@ -87,7 +87,7 @@ namespace ZenriTia
 
         public static List<(int Id, string FullName)> GetReturnAddByUser()
         {
-            return GetUsers("Add_Return", false);
+            return GetUsers("Add_Return", true);
         }
 
         public static List<(int Id, string FullName)> GetActiveTechnician()
