@@ -348,7 +348,7 @@ namespace ZenriTia
             string[] operators = new[] { ">=", "<=", "<>", "!=", "=", ">", "<", "LIKE" };
 
             // Split by AND/OR
-            var parts = whereClause.Split(new[] { "AND", "OR" }, StringSplitOptions.RemoveEmptyEntries);
+            var parts = Regex.Split(whereClause, @"\bAND\b|\bOR\b", RegexOptions.IgnoreCase).Where(p => !string.IsNullOrWhiteSpace(p)).ToArray();
 
             foreach (var part in parts)
             {
@@ -420,10 +420,11 @@ namespace ZenriTia
                 return await _serverBridge.UpdateDataApiAsync(tableName, data, whereParams);
             }
 
-            string setClause = string.Join(", ", data.Keys.Select(k => $"`{k}` = @{k}"));
+            // SET values use "set_"-prefixed names, so a where parameter named like a data key does not replace them.
+            string setClause = string.Join(", ", data.Keys.Select(k => $"`{k}` = @set_{k}"));
             string query = $"UPDATE `{tableName}` SET {setClause} WHERE {whereClause}";
 
-            var parameters = new Dictionary<string, object>(data);
+            var parameters = data.ToDictionary(kv => "set_" + kv.Key, kv => kv.Value);
             if (whereParams != null)
             {
                 foreach (var param in whereParams)
@@ -804,10 +805,16 @@ namespace ZenriTia
                 string left = match.Groups[1].Value; // e.g., col1
                 string rightValue = match.Groups[2].Value; // e.g., value inside quotes
 
-                if (!parameters.ContainsKey(left))
-                    parameters.Add(left, rightValue);
+                if (replacements.ContainsKey(original))
+                    continue;
 
-                replacements[original] = $"{left} = @{left}";
+                string paramName = left;
+                int suffix = 1;
+                while (parameters.ContainsKey(paramName))
+                    paramName = $"{left}_{suffix++}";
+                parameters.Add(paramName, rightValue);
+
+                replacements[original] = $"{left} = @{paramName}";
             }
 
             foreach (var replacement in replacements)
@@ -916,7 +923,9 @@ namespace ZenriTia
 
                 // Parse the WHERE condition into parameter dictionary
                 whereCondition = GeneralFunctions.RemoveWhereKeyword(whereCondition);
-                var whereParams = new Dictionary<string, object>();
+                var whereParams = string.IsNullOrWhiteSpace(whereCondition)
+                    ? new Dictionary<string, object>()
+                    : ExtractWhereParamsFromCondition(whereCondition);
                 var whereDict = ParseWhereClauseToDict(whereCondition, whereParams);
 
                 var sortDirection = ascending ? "ASC" : "DESC";
