@@ -175,9 +175,10 @@ namespace ZenriTia
                     index++;
 
                     // Handle multi-token operators
-                    if (op == "NOT" && index < tokens.Count && tokens[index].Value.ToUpperInvariant() == "IN")
+                    if (op == "NOT" && index < tokens.Count &&
+                        (tokens[index].Value.ToUpperInvariant() == "IN" || tokens[index].Value.ToUpperInvariant() == "LIKE"))
                     {
-                        op = "NOT IN";
+                        op = "NOT " + tokens[index].Value.ToUpperInvariant();
                         index++;
                     }
                     else if (op == "IS" && index + 1 < tokens.Count &&
@@ -198,7 +199,7 @@ namespace ZenriTia
                     object val = null;
                     if (op == "IN" || op == "NOT IN")
                     {
-                        // Only literal tokens inside the list are kept; commas are skipped.
+                        // Only literal and bare-word tokens inside the list are kept; commas are skipped.
                         // Example: "IN ('a', @b)" gives ["a", "@b"].
                         if (index < tokens.Count && tokens[index].Type == TokenType.ParenOpen)
                         {
@@ -206,7 +207,7 @@ namespace ZenriTia
                             var values = new List<object>();
                             while (index < tokens.Count && tokens[index].Type != TokenType.ParenClose)
                             {
-                                if (tokens[index].Type == TokenType.Literal)
+                                if (tokens[index].Type == TokenType.Literal || tokens[index].Type == TokenType.Identifier)
                                     values.Add(tokens[index].Value);
                                 index++;
                             }
@@ -323,7 +324,7 @@ namespace ZenriTia
             {
                 string col = match.Groups[1].Value;
                 // Half-open range: includes today's midnight and excludes tomorrow's.
-                return $"{col} >= @todayStart AND {col} < @tomorrowStart";
+                return $"({col} >= @todayStart AND {col} < @tomorrowStart)";
             });
 
             return normalized;

@@ -214,7 +214,7 @@ namespace StandInServers
             JToken value = o["value"];
             switch (op)
             {
-                case "=": case "!=": case "<>": case "<": case ">": case "<=": case ">=": case "like": case "regexp":
+                case "=": case "!=": case "<>": case "<": case ">": case "<=": case ">=": case "like": case "not like": case "regexp":
                     return $"{field} {op.ToUpperInvariant()} {Param(cmd, value)}";
                 case "in": case "not in":
                     var list = value as JArray ?? throw new ArgumentException(op + " needs a list value");
