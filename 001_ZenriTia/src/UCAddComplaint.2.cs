@@ -132,8 +132,8 @@ namespace ZenriTia
                 complaintModel.Set("complaint_by", ((ComboBox)txtDropdownComplaintBy).SelectedItem?.ToString().Trim());
                 complaintModel.Set("customer_location", GeneralFunctions.GetSanitizedInput(txtBoxLocation));
                 complaintModel.Set("issue_details", GeneralFunctions.GetSanitizedInput(txtIssueDetails));
-                // selectedProductId is only set when a product is picked from the search list.
-                // Typing a product name by hand leaves the earlier value.
+                // selectedProductId follows the product text: it is set when the text matches a
+                // known product name and cleared when it does not.
                 complaintModel.Set("product_id", selectedProductId);
                 complaintModel.Set("product", GeneralFunctions.GetSanitizedInput(txtProduct));
                 // A blank color is stored as an empty string, not null.
@@ -328,9 +328,11 @@ namespace ZenriTia
             }
         }
 
+        private bool initialFieldsCleared;
+
         /// <summary>
-        /// Each resize sets fixed sizes and also clears the main text fields, so any resize erases
-        /// what was typed.
+        /// Each resize sets fixed sizes. The main text fields are cleared only on the first
+        /// resize, so later resizes keep what was typed.
         /// </summary>
         private void UCAddComplaint_Resize(object sender, EventArgs e)
         {
@@ -350,6 +352,8 @@ namespace ZenriTia
             txtPurchaseDate.Height = 40;
             txtProduct.Width = 705;
             txtProduct.Height = 40;
+            if (initialFieldsCleared) return;
+            initialFieldsCleared = true;
             txtCustomerName.Text = "";
             txtMobile.Text = "";
             txtShopName.Text = "";
@@ -660,6 +664,10 @@ namespace ZenriTia
 
         private void txtProduct_TextChange(object sender, EventArgs e)
         {
+            if (productNameToId.TryGetValue(txtProduct.Text.Trim(), out var typedProductId))
+                selectedProductId = typedProductId;
+            else
+                selectedProductId = default;
             // While leaving the screen, text changes must not open a popup on a form that is
             // closing.
             if (isNavigatingBack) return;
