@@ -249,8 +249,7 @@ namespace ZenriTia
         }
 
         /// <summary>
-        /// Removes the given controls from the panel, disposes them, then updates the count and
-        /// total.
+        /// Removes the given controls from the panel, disposes them, then updates the total.
         /// </summary>
         private void RemoveRow(Panel panel, params Control[] controls)
         {
@@ -259,10 +258,6 @@ namespace ZenriTia
                 panel.Controls.Remove(control);
                 control.Dispose();
             }
-            // Lowering rowCount makes the next AddRow reuse the last suffix and y position. After
-            // removing a middle row, a new row can share a name and position with a row still
-            // present, and Controls.Find then pairs the first match it finds.
-            rowCount--;
             UpdateTotalQuantity(); // Update count after removing a row
         }
 

@@ -192,7 +192,6 @@ namespace ZenriTia
                 panel.Controls.Remove(control);
                 control.Dispose();
             }
-            rowCount--;
             UpdateTotalQuantity();
         }
 

@@ -200,7 +200,6 @@ namespace ZenriTia
                 panel.Controls.Remove(control);
                 control.Dispose();
             }
-            rowCount--;
             UpdateTotalQuantity();
         }
 
