@@ -17,6 +17,8 @@ namespace ZenriTia
             try
             {
                 var rawMessages = await sqlService.GetForumChatMessagesForUser(selectedForum, Globals.CurrentUser.UserId, lastLoadedMessageId);
+                // Another conversation was opened while this page loaded; its messages stay alone.
+                if (selectedForum != this.selectedForum) return;
                 var allMessages = new List<dynamic>();
 
                 // The placeholder is shown only when nothing came back and the panel is still

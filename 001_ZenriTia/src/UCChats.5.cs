@@ -17,6 +17,10 @@ namespace ZenriTia
             InitializeComponent();
         }
 
+        // Incremented each time the message list is cleared; pending message panels from an
+        // earlier load compare against it and are dropped.
+        int loadGeneration;
+
         /// <summary>
         /// Fills the user list from a JSON array whose items have sid and username. A null response
         /// adds nothing; errors are swallowed, which can leave the list partly filled.
@@ -82,6 +86,7 @@ namespace ZenriTia
                 
                 // Cleared only after the request returns, so the old conversation stays visible
                 // while loading; a null response leaves the list empty.
+                loadGeneration++;
                 flowPanelMessages.Controls.Clear();
 
                 if (res != null)
@@ -202,7 +207,12 @@ namespace ZenriTia
             // Each call yields for 100 ms before building its panel, so a history load queues
             // every message at once and they are appended roughly together after the delay, after
             // the caller has already set the scroll position.
+            int generation = loadGeneration;
             await Task.Delay(100);
+            if (generation != loadGeneration)
+            {
+                return;
+            }
             Panel panel = new Panel();
             BunifuPictureBox pbImg = new BunifuPictureBox();
             BunifuLabel lblName = new BunifuLabel();
@@ -269,6 +279,7 @@ namespace ZenriTia
                 lblName.Cursor = Cursors.Default;
                 lblName.CursorType = Cursors.Default;
                 lblName.RightToLeft = RightToLeft.No;
+                lblName.Text = name;
                 lblName.TextAlignment = ContentAlignment.TopRight;
                 lblName.TextFormat = BunifuLabel.TextFormattingOptions.Default;
                 lblName.ToolTipStyle = BunifuLabel.ToolTipStyles.Default;
@@ -536,16 +547,17 @@ namespace ZenriTia
 
         /// <summary>
         /// Unlike the Enter path there is no return here, so every dark row in both lists gets the
-        /// text; the box is cleared only after the first read, so later rows receive an empty
+        /// text; the text is read once before the loops, so every row receives the same
         /// string.
         /// </summary>
         void btnSendMsg_Click(object sender, EventArgs e)
         {
+            string message = txtBoxSendMsg.Text.Trim();
             foreach (Panel panel in flowPanelUsersList.Controls)
             {
                 if (panel.BackColor == Properties.Settings.Default.DarkColor)
                 {
-                    SendChatMessage(txtBoxSendMsg.Text.Trim(), Globals.globalUserID, Convert.ToInt32(panel.Controls[2].Text));
+                    SendChatMessage(message, Globals.globalUserID, Convert.ToInt32(panel.Controls[2].Text));
                     txtBoxSendMsg.Clear();
                 }
             }
@@ -554,7 +566,7 @@ namespace ZenriTia
             {
                 if (panel.BackColor == Properties.Settings.Default.DarkColor)
                 {
-                    SendForumMessage(txtBoxSendMsg.Text.Trim(), Convert.ToInt32(panel.Controls[2].Text));
+                    SendForumMessage(message, Convert.ToInt32(panel.Controls[2].Text));
                     txtBoxSendMsg.Clear();
                 }
             }            

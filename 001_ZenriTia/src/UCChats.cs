@@ -251,6 +251,9 @@ namespace ZenriTia
                 // Retrieve messages from the selected user to the logged-in user
                 var receivedMessages = await sqlService.GetChatMessagesForUser(selectedUser, currentUserId, lastLoadedMessageId);
 
+                // Another conversation was opened while this page loaded; its messages stay alone.
+                if (selectedUser != selectedChatUser) return;
+
                 // Check NoRecords
                 if (sentMessages.Count == 0 && receivedMessages.Count == 0 && flowPanelMessages.Controls.Count == 0)
                 {
