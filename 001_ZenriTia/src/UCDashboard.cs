@@ -224,8 +224,9 @@ namespace ZenriTia
 
         private void btnTotalComplaints_Click(object sender, EventArgs e)
         {
-            // Globals.QueryString is not set here, so whatever filter an earlier tile left in it
-            // is still set when the list opens.
+            // Globals.QueryString is cleared here, so no filter an earlier tile left in it
+            // applies when the list opens.
+            Globals.QueryString = "";
             GeneralFunctions.GoToMainForm("complaints");
         }
     }
