@@ -16,7 +16,7 @@ namespace ZenriTia
             Regex regex = new Regex(@"UserId = (\S+), FullName = ([^}]+), IsActive = ([^}]+)");
 
             string assignSelectedText = dropdownFirstName.SelectedItem?.ToString().Trim();
-            Match assignMatch = regex.Match(assignSelectedText);
+            Match assignMatch = regex.Match(assignSelectedText ?? string.Empty);
 
             // With no match, group 1 is empty, TryParse fails and the id falls back to 0.
             if (!int.TryParse(assignMatch.Groups[1].Value, out int assignTechId))
@@ -25,7 +25,7 @@ namespace ZenriTia
             string assignTechName = assignMatch.Groups[2].Value;
 
             string resolveSelectedText = dropDownResolvedBy.SelectedItem?.ToString().Trim();
-            Match resolveMatch = regex.Match(resolveSelectedText);
+            Match resolveMatch = regex.Match(resolveSelectedText ?? string.Empty);
 
             if (!int.TryParse(resolveMatch.Groups[1].Value, out int resolveTechId))
                 resolveTechId = 0;
