@@ -248,11 +248,10 @@ namespace ZenriTia
                     break;
             }
 
-            // The index is recorded even when the loader returned early because no complaint was
-            // loaded, or when the index has no case. Such a tab stays blank until
-            // showComplaintData clears the set. For tab 3 the index is added only after the
-            // awaited image load finishes.
-            loadedTabs.Add(index);
+            // The index is recorded only once a complaint is loaded, so a tab selected before the
+            // deferred load finishes is filled again the next time it is selected. For tab 3 the
+            // index is added only after the awaited image load finishes.
+            if (currentComplaint != null) loadedTabs.Add(index);
         }
 
 
@@ -486,7 +485,7 @@ namespace ZenriTia
             var customerData = await sqlService.GetCustomerData(complaintData[0]["customer_mobile"].ToString());
 
             currentComplaint = GeneralFunctions.MapToComplaint(complaintData[0], productData[0]);
-            currentCustomer = GeneralFunctions.MapToCustomer(customerData[0]);
+            currentCustomer = customerData.Count > 0 ? GeneralFunctions.MapToCustomer(customerData[0]) : null;
 
             // Load logs for Tab 4
             smsTrackLogs = await sqlService.GetSmsLogsData(complaintId);
@@ -555,11 +554,11 @@ namespace ZenriTia
             txtBoxShopName.Text = currentComplaint.ShopName;
             txtBoxShopPhone.Text = currentComplaint.ShopPhone;
 
-            txtBoxAddress.Text = currentCustomer.HouseNo;
-            txtBoxArea.Text = currentCustomer.Area;
-            txtBoxCity.Text = currentCustomer.City;
-            txtBoxState.Text = currentCustomer.State;
-            txtBoxLandmark.Text = currentCustomer.Landmark;
+            txtBoxAddress.Text = currentCustomer?.HouseNo;
+            txtBoxArea.Text = currentCustomer?.Area;
+            txtBoxCity.Text = currentCustomer?.City;
+            txtBoxState.Text = currentCustomer?.State;
+            txtBoxLandmark.Text = currentCustomer?.Landmark;
 
             txtBoxPostalCode.Text = currentComplaint.PinCode;
             txtBoxSavedLocation.Text = currentComplaint.CustomerLocation;
