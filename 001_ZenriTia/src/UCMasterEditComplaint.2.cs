@@ -33,7 +33,7 @@ namespace ZenriTia
                 return; // Let the user correct it.
             }
             string addedBy = drpDownAddedBy.SelectedItem?.ToString().Trim();
-            Match addBy = regex2.Match(addedBy);
+            Match addBy = regex2.Match(addedBy ?? string.Empty);
 
             complaintModel.Set("update_at", DateTime.Now);
             complaintModel.Set("added_by", addBy.Groups[2].Value.Trim());
@@ -121,13 +121,13 @@ namespace ZenriTia
 
             // Parse AssignTo (Technician ID & Name)
             string assignTo = dropDownAssignedTo.SelectedItem?.ToString().Trim();
-            Match assignToMatch = regex.Match(assignTo);
+            Match assignToMatch = regex.Match(assignTo ?? string.Empty);
             string assignTechId = assignToMatch.Groups[1].Value;
             string assignToName = assignToMatch.Groups[2].Value;
             string assignToRes = dropDownResolvedBy.SelectedItem?.ToString().Trim();
 
             // Parse ResolveTo (Technician ID & Name)
-            Match resolveToMatch = regex.Match(assignToRes);
+            Match resolveToMatch = regex.Match(assignToRes ?? string.Empty);
             string resolveTechRes = resolveToMatch.Groups[1].Value;
             string resolveToName = resolveToMatch.Groups[2].Value;
 
@@ -278,6 +278,7 @@ namespace ZenriTia
             txtAddress.Text = string.Empty;
             txtBoxPinCode.Text = string.Empty;
             txtBoxPinCode.ReadOnly = false;
+            customerId = null;
             if (!string.IsNullOrWhiteSpace(mobileNo))
             {
                 List<Dictionary<string, object>> userDetails = await sqlService.GetCustomerData(mobileNo);
