@@ -106,11 +106,26 @@ namespace ZenriTia
                 }
 
                 // Display customer details inside a TableLayoutPanel
-                DisplayCustomerDetails(jsonData);
+                try
+                {
+                    DisplayCustomerDetails(jsonData);
+                }
+                catch (JsonException ex)
+                {
+                    Debug.WriteLine($"JSON parse error for customer_detail: {ex.Message}");
+                }
                 // Runs after DisplayCustomerDetails. If product_detail is not valid JSON for the
-                // product list, the exception leaves this method before type, seller, supplier,
-                // payment date and invoice are set.
-                DisplayProductDetails(jsonData);
+                // product list, an error is shown and type, seller, supplier, payment date and
+                // invoice are still set.
+                try
+                {
+                    DisplayProductDetails(jsonData);
+                }
+                catch (JsonException ex)
+                {
+                    Debug.WriteLine($"JSON parse error for product_detail: {ex.Message}");
+                    CustomMessageBox.Show("Error loading product details.");
+                }
 
                 // A missing "type" becomes the empty string, so only the exact, case-sensitive
                 // value "returns" changes the group title.
@@ -123,13 +138,12 @@ namespace ZenriTia
                 // Display seller/supplier detail if present
                 if (jsonData.ContainsKey("seller_detail") && jsonData["seller_detail"] is string sd && !string.IsNullOrWhiteSpace(sd))
                 {
-                    // Only JsonSerializationException is caught here. A JsonReaderException from
-                    // malformed text still propagates out of this method.
+                    // Malformed or mis-shaped JSON is only written to the debug output.
                     try
                     {
                         DisplaySellerDetails(jsonData);
                     }
-                    catch (JsonSerializationException jse)
+                    catch (JsonException jse)
                     {
                         Debug.WriteLine("JSON.NET: " + jse.Message);
                     }
@@ -143,7 +157,7 @@ namespace ZenriTia
                     {
                         DisplaySupplierDetails(jsonData);
                     }
-                    catch (JsonSerializationException jse)
+                    catch (JsonException jse)
                     {
                         Debug.WriteLine("JSON.NET: " + jse.Message);
                     }
