@@ -173,17 +173,17 @@ namespace TeldaZo
             }
 
 
-            // Each data key is used both as a quoted column name and as the parameter name, so
-            // keys must be valid parameter names.
-            var setClauses = string.Join(", ", data.Keys.Select(k => $"{QuoteIdentifier(k)} = @{k}"));
+            // Each data key is used both as a quoted column name and, prefixed with "set_", as the
+            // parameter name, so keys must be valid parameter names.
+            var setClauses = string.Join(", ", data.Keys.Select(k => $"{QuoteIdentifier(k)} = @set_{k}"));
             var query = $"UPDATE {QuoteIdentifier(tableName)} SET {setClauses} WHERE {whereClause}";
 
-            var parameters = new Dictionary<string, object>(data);
+            var parameters = data.ToDictionary(kv => "set_" + kv.Key, kv => kv.Value);
             if (whereParams != null)
             {
                 foreach (var param in whereParams)
                 {
-                    // A where parameter with the same name as a data key overwrites the SET value.
+                    // SET values use "set_"-prefixed names, so a where parameter named like a data key does not replace them.
                     parameters[param.Key] = param.Value;
                 }
             }
@@ -495,10 +495,11 @@ namespace TeldaZo
                     var op = tokens[index].Value.ToUpperInvariant();
                     index++;
 
-                    // Combine NOT IN
-                    if (op == "NOT" && index < tokens.Count && tokens[index].Value.ToUpperInvariant() == "IN")
+                    // Combine NOT IN and NOT LIKE
+                    if (op == "NOT" && index < tokens.Count &&
+                        (tokens[index].Value.ToUpperInvariant() == "IN" || tokens[index].Value.ToUpperInvariant() == "LIKE"))
                     {
-                        op = "NOT IN";
+                        op = "NOT " + tokens[index].Value.ToUpperInvariant();
                         index++;
                     }
 
@@ -526,14 +527,13 @@ namespace TeldaZo
 
                             while (index < tokens.Count && tokens[index].Type != TokenType.ParenClose)
                             {
-                                if (tokens[index].Type == TokenType.Literal)
+                                if (tokens[index].Type == TokenType.Literal || tokens[index].Type == TokenType.Identifier)
                                 {
                                     values.Add(tokens[index].Value);
                                 }
 
-                                // Commas and non-literal tokens inside the list are skipped, so
-                                // bare numbers such as IN (1, 2) are Identifier tokens and are
-                                // left out of the list; only quoted strings and @params are kept.
+                                // Commas inside the list are skipped; quoted strings, @params and
+                                // bare numbers such as IN (1, 2) are kept.
                                 index++; // handles commas and values
                             }
 
@@ -638,7 +638,7 @@ namespace TeldaZo
             normalized = dateRegex.Replace(normalized, match =>
             {
                 string field = match.Groups[1].Value;
-                return $"{field} >= @todayStart AND {field} < @tomorrowStart";
+                return $"({field} >= @todayStart AND {field} < @tomorrowStart)";
             });
 
             return normalized;
