@@ -249,6 +249,7 @@ namespace ZenriTia.Tests
         [Fact]
         public void Add_FillsCustomer_PicksProduct_SavesCaseLogSmsNotices_ThenANewCustomersWithoutTheImages()
         {
+            Db.Exec("REPLACE INTO tbl_products (product_id, name, hsn_code, gst_rate, status) VALUES (9680, 'T6 WATER SOFTENER', '8421', 18, 1)");
             Ui.Run(async () =>
             {
                 Ui.Answer = DialogResult.OK;
@@ -265,6 +266,9 @@ namespace ZenriTia.Tests
                 Assert.False(popup.Visible);
 
                 Text(add, "txtIssueDetails", "Leaks at the tap");
+                // A resize, as when the window is maximised, keeps what was typed.
+                Ui.Call(add, "UCAddComplaint_Resize", add, EventArgs.Empty);
+                Assert.Equal(("Asha Six", "Leaks at the tap"), (F<BunifuTextBox>(add, "txtCustomerName").Text, F<Control>(add, "txtIssueDetails").Text));
                 F<ComboBox>(add, "dropDownWarranty").SelectedIndex = 0;
                 Assert.True(F<CheckBox>(add, "chkBoxSendSms").Checked);
                 Ui.Call(add, "UCUploadImages_OnImagesAdded", null, new ImagesAddedEventArgs(new Dictionary<string, string> { { "a", "images/complaint/t6a.png" }, { "b", "images/complaint/t6b.png" } }));
@@ -279,7 +283,7 @@ namespace ZenriTia.Tests
                 Text(add, "txtAddress", "7 C");
                 Text(add, "txtArea", "Sector 9");
                 Text(add, "txtBoxPinCode", "201303");
-                Text(add, "txtProduct", "RO WATER PURIFIER");
+                Text(add, "txtProduct", "T6 WATER SOFTENER");
                 Text(add, "txtIssueDetails", "No power");
                 foreach (var name in new[] { "dropDownCity", "dropDownState", "dropDownWarranty" }) F<ComboBox>(add, name).SelectedIndex = 0;
                 Click(add, "btnAddComplaint");
@@ -288,6 +292,8 @@ namespace ZenriTia.Tests
 
             var next = Db.Rows("SELECT * FROM tbl_complaints WHERE customer_mobile = '9600000002'").Single();
             Assert.Equal(("Ravi Six", null), ((string)Db.Scalar("SELECT name FROM tbl_customers WHERE customer_id = @id AND mobile = '9600000002'", "@id", next["customer_id"]), next["complaint_images"]));
+            // The product typed by hand is saved with its own id, not the one picked before.
+            Assert.Equal((9680, "T6 WATER SOFTENER"), ((int)next["product_id"], (string)next["product"]));
             Assert.Equal(("Asha Six", "9600000001"), ((string)Db.Scalar("SELECT name FROM tbl_customers WHERE customer_id = 9600"), (string)Db.Scalar("SELECT mobile FROM tbl_customers WHERE customer_id = 9600")));
             var c = Db.Rows("SELECT * FROM tbl_complaints WHERE customer_mobile = '9600000001'").Single();
             Assert.Equal("{\"0\":\"images/complaint/t6a.png\",\"1\":\"images/complaint/t6b.png\"}", c["complaint_images"]);
@@ -381,6 +387,19 @@ namespace ZenriTia.Tests
             Db.Exec("DELETE FROM tbl_forum_messages WHERE message LIKE '%XX0000009670%'");
         }
 
+        [Fact]
+        public void Edit_OpensAComplaintWhoseMobileHasNoCustomer()
+        {
+            Seed(9690, "9600000090");
+            Db.Exec("DELETE FROM tbl_customers WHERE mobile = '9600000090'");
+            Ui.Run(async () =>
+            {
+                var (_, _, edit) = await EditAsync(await Session.OpenMainAsync(), "9600000090");
+                F<TabControl>(edit, "tabControl").SelectedIndex = 1;
+                Assert.Equal(("Asha Six", ""), (F<TextBox>(edit, "txtBoxCustomer").Text, F<TextBox>(edit, "txtBoxCity").Text));
+            });
+        }
+
         [Theory]
         [InlineData(0, "Closed,Assigned,Resolved", true)]
         [InlineData(2, "Closed,Resolved", true)]
@@ -417,7 +436,7 @@ namespace ZenriTia.Tests
         }
 
         [Fact]
-        public void MasterEdit_SavesFields_KeepsCustomer_BackReleasesLock()
+        public void MasterEdit_SavesFields_KeepsCustomer_BackReleasesLock_ANewNumberAddsACustomer()
         {
             Seed(9680, "9600000080", status: 2);
             Db.Exec("UPDATE tbl_complaints SET assign_tech_id = 3, assign_to = 'Tech One', assign_date = '2026-01-02 10:30:00' WHERE complaint_id = 9680");
@@ -452,12 +471,26 @@ namespace ZenriTia.Tests
                     && F<string>(panel.Controls[0], "customerId") == "9680");
                 Ui.Call(main, "ProcessCmdKey", new Message(), Keys.Escape);
                 await Ui.Until(() => Locks(9680) == 0 && panel.Controls[0] is UCComplaints);
+
+                // A number with no customer yet adds one; the customer of the old number stays.
+                var (_, _, third) = await EditAsync(main, "9600000080");
+                Click(third, "btnOpenEdit");
+                await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCMasterEditComplaint
+                    && F<string>(panel.Controls[0], "customerId") == "9680");
+                master = (UCMasterEditComplaint)panel.Controls[0];
+                Text(master, "txtMobile", "9600000081");
+                await Ui.Until(() => F<string>(master, "customerId") == null);
+                Text(master, "txtCustomerName", "Asha Seven");
+                Text(master, "txtAddress", "12 B, Sector 6");
+                Click(master, "btnMstUpdComplaint");
+                await Ui.Until(() => panel.Controls.Count == 1 && panel.Controls[0] is UCComplaints && Locks(9680) == 0);
             });
             var c = Db.Rows("SELECT * FROM tbl_complaints WHERE complaint_id = 9680").Single();
             Assert.Equal(("Asha Seven", "12 B, Sector 6", "Filter blocked", 9602), ((string)c["customer_name"], (string)c["customer_address"], (string)c["issue_details"], (int)c["assign_tech_id"]));
             Assert.Equal((9680, "T6 WATER SOFTENER", "Admin User", (object)null, (object)null), ((int)c["product_id"], (string)c["product"], (string)c["added_by"], c["resolve_by"], c["resolve_tech_id"]));
             Assert.Equal(new DateTime(2026, 1, 2, 10, 30, 0), c["assign_date"]);
             Assert.Equal("Asha Seven", Db.Scalar("SELECT GROUP_CONCAT(name) FROM tbl_customers WHERE mobile = '9600000080'"));
+            Assert.Equal(Db.Scalar("SELECT customer_id FROM tbl_customers WHERE mobile = '9600000081'"), c["customer_id"]);
         }
 
         [Fact]

@@ -59,6 +59,25 @@ namespace ZenriTia.Tests
 
         private string NewLog() => File.ReadAllText(Log).Substring((int)logStart);
 
+        /// <summary>
+        /// Adds rows 2 and 3, removes row 2 and adds row 4, then gives rows 3 and 4 the product
+        /// with quantities 2 and 3: each quantity must stay with its own row.
+        /// </summary>
+        private static void RemoveAMiddleRowAndAddOne(Panel rows)
+        {
+            Ui.Click(rows.Controls["btnAdd1"]);
+            Ui.Click(rows.Controls["btnAdd1"]);
+            Ui.Click(rows.Controls["btnRemove2"]);
+            Ui.Click(rows.Controls["btnAdd1"]);
+            foreach (var (row, quantity) in new[] { (3, "2"), (4, "3") })
+            {
+                ((ComboBox)rows.Controls["txtProductName" + row]).SelectedValue = "9321";
+                rows.Controls["txtQuantity" + row].Text = quantity;
+            }
+        }
+
+        private const string ThreeRows = "[{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"{0}\"},{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"2\"},{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"3\"}]";
+
         [Fact]
         public void AddDelivery_RefusesWhatIsMissing_StoresAFullOneWithItsImage_PushesToAdmins_AndResets()
         {
@@ -83,6 +102,7 @@ namespace ZenriTia.Tests
                 var order = Ui.Field<Panel>(add, "dynamicPanel");
                 ((ComboBox)order.Controls["txtProductName1"]).SelectedValue = "9321";
                 order.Controls["txtQuantity1"].Text = "4";
+                RemoveAMiddleRowAndAddOne(order);
 
                 // The picked image goes to the image server; its path is saved with the delivery.
                 using (var bmp = new System.Drawing.Bitmap(40, 30)) bmp.Save(png, System.Drawing.Imaging.ImageFormat.Png);
@@ -102,7 +122,7 @@ namespace ZenriTia.Tests
 
                 var row = Db.Rows("SELECT * FROM tbl_deliveries WHERE add_by = 'T11 Delivery'").Single();
                 Assert.Equal(("T11 Shop One", "9876593111", "Sector 18", "Open"), (row["customer_name"], row["mobile"], row["shop_no"], row["status"]));
-                Assert.Equal("[{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"4\"}]", row["order_details"]);
+                Assert.Equal(ThreeRows.Replace("{0}", "4"), row["order_details"]);
                 Assert.Equal("{\"Image1\":\"" + storedImage + "\"}", row["image"]);
                 Assert.Contains("t11-admin-device", NewLog().Split('\n').Single(l => l.Contains("New Delivery") && l.Contains("\"user_id\":\"9301\"")));
                 await Ui.Until(() => shop.SelectedItem == null && mobile.Text == "");
@@ -184,6 +204,7 @@ namespace ZenriTia.Tests
                 Assert.Equal("Please add product and quantity.", await Submit(submit));
 
                 rows.Controls["txtQuantity1"].Text = "5";
+                RemoveAMiddleRowAndAddOne(rows);
                 var seller = Ui.Field<BunifuDropdown>(add, sellerBox);
                 seller.SelectedItem = seller.Items.Cast<object>().First(i => i.ToString().Contains("T11 Supplier Two"));
                 if (type == "out")
@@ -197,7 +218,7 @@ namespace ZenriTia.Tests
                 Assert.Equal(title + " added successfully.", await Submit(submit));
 
                 var row = Db.Rows("SELECT * FROM tbl_godown WHERE godowner_name = 'T11 Godowner'").Single();
-                Assert.Equal(("T11 Supplier Two", type, "[{\"name\":\"T11 Filter Cartridge\",\"quantity\":\"5\"}]"),
+                Assert.Equal(("T11 Supplier Two", type, ThreeRows.Replace("{0}", "5")),
                     (row["seller_name"], row["godown_type"], row["product_detail"]));
                 Assert.Equal(type == "out" ? "T11 Shop One" : null, row["customer_name"]);
                 Assert.Contains("t11-admin-device", NewLog().Split('\n').Single(l => l.Contains("\"godown" + type + "\"") && l.Contains("\"user_id\":\"9302\"")));
