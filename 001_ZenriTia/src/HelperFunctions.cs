@@ -1153,8 +1153,8 @@ namespace ZenriTia
 
                     // The dropdowns are treated as ComboBox here. The chosen item is stored in
                     // lower case, for example "UPI" becomes "upi".
-                    var updateStatusValue = ((ComboBox)ddlStatus).SelectedItem.ToString().ToLower();
-                    var updatePaymentMethod = ((ComboBox)paymentMethod).SelectedItem.ToString().ToLower();
+                    var updateStatusValue = ddlStatus.SelectedItem.ToString().ToLower();
+                    var updatePaymentMethod = paymentMethod.SelectedItem.ToString().ToLower();
 
                     var dataModel = new DataModel(TableSchemas.GetInvoicePaymentSchema());
 

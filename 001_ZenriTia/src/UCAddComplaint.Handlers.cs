@@ -65,9 +65,9 @@ namespace ZenriTia
                     int.TryParse(latestCaseId.Substring(8), out norsalinNumber);
                 }
 
-                string productColor = ((ComboBox)txtDropDownColor).SelectedItem?.ToString();
+                string productColor = txtDropDownColor.SelectedItem?.ToString();
 
-                dynamic selectedItemStatus = ((ComboBox)txtDropDownStatus).SelectedItem;
+                dynamic selectedItemStatus = txtDropDownStatus.SelectedItem;
                 dynamic statusValue = null;
 
                 if (selectedItemStatus != null)
@@ -82,22 +82,22 @@ namespace ZenriTia
                 // Negative values, such as a placeholder entry, are stored as status 0.
                 if (status < 0) status = 0;
 
-                dynamic selectedCity = ((ComboBox)dropDownCity).SelectedItem;
+                dynamic selectedCity = dropDownCity.SelectedItem;
                 // Only KeyValuePair items count. Anything else, like a placeholder string or no
                 // selection, gives an empty city, and the same holds for state, preferred time and
                 // warranty.
                 string city = (selectedCity is KeyValuePair<string, string> cityKvp) ? cityKvp.Key : string.Empty;
 
-                dynamic selectedState = ((ComboBox)dropDownState).SelectedItem;
+                dynamic selectedState = dropDownState.SelectedItem;
                 string state = (selectedState is KeyValuePair<string, string> stateKvp) ? stateKvp.Key : string.Empty;
 
 
-                dynamic selectedTime = ((ComboBox)dropDownPrefTime).SelectedItem;
+                dynamic selectedTime = dropDownPrefTime.SelectedItem;
                 // The display text is stored for preferred time, while city and state store the
                 // key.
                 string preferredTime = (selectedTime is KeyValuePair<int, string> prefKvp) ? prefKvp.Value : string.Empty;
 
-                dynamic selectedWarranty = ((ComboBox)dropDownWarranty).SelectedItem;
+                dynamic selectedWarranty = dropDownWarranty.SelectedItem;
                 // If no warranty item is picked, warranty status is stored as 0.
                 int warrantyStatus = (selectedWarranty is KeyValuePair<string, int> warrantyKvp) ? warrantyKvp.Value : 0;
 
@@ -129,7 +129,7 @@ namespace ZenriTia
                 complaintModel.Set("shop_phone", GeneralFunctions.GetSanitizedInput(txtBoxShopPhone));
                 // Unlike the other fields, this comes from the combo box and is only trimmed. It
                 // is null when nothing is selected.
-                complaintModel.Set("complaint_by", ((ComboBox)txtDropdownComplaintBy).SelectedItem?.ToString().Trim());
+                complaintModel.Set("complaint_by", txtDropdownComplaintBy.SelectedItem?.ToString().Trim());
                 complaintModel.Set("customer_location", GeneralFunctions.GetSanitizedInput(txtBoxLocation));
                 complaintModel.Set("issue_details", GeneralFunctions.GetSanitizedInput(txtIssueDetails));
                 // selectedProductId follows the product text: it is set when the text matches a

@@ -178,12 +178,12 @@ namespace ZenriTia
             BuildProductLookup(_productsDict, productNameToId);
             productPopup.FillProducts(_productsDict, "name");
 
-            ((DateTimePicker)txtPurchaseDate).MaxDate = DateTime.Today;
-            ((DateTimePicker)txtComplaintDate).MaxDate = DateTime.Today
+            txtPurchaseDate.MaxDate = DateTime.Today;
+            txtComplaintDate.MaxDate = DateTime.Today
                 .AddDays(1)
                 .AddSeconds(-1);
-            ((DateTimePicker)txtComplaintDate).Format = DateTimePickerFormat.Custom;
-            ((DateTimePicker)txtComplaintDate).CustomFormat = "dd-MM-yyyy HH:mm:ss";
+            txtComplaintDate.Format = DateTimePickerFormat.Custom;
+            txtComplaintDate.CustomFormat = "dd-MM-yyyy HH:mm:ss";
         }
 
         /// <summary>
