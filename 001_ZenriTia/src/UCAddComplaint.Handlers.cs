@@ -712,7 +712,7 @@ namespace ZenriTia
 
                 productPopup.Show();
                 // Shows the window without activating it, so focus stays in the text box.
-                ShowWindow(productPopup.Handle, 4);
+                ShowWindow(productPopup.Handle, SW_SHOWNOACTIVATE);
                 txtProduct.Focus();
             }
         }
