@@ -37,7 +37,7 @@ namespace ZenriTia
         private async void loadGodownDetails(string documentId)
         {
             var godownDetails = await ucGodown.GetGodownDetailsAsync(GlobalSpace.UserSellerId, documentId);
-            GlobalFunction WebView2 = new GlobalFunction();
+            GlobalFunction documentParser = new GlobalFunction();
 
             if (godownDetails != null)
             {
@@ -74,7 +74,7 @@ namespace ZenriTia
 
                 // Only the "name" entry is used from this dictionary. A null or empty result
                 // leaves the designer's empty text in txtBoxCustName instead of "N/A".
-                Dictionary<string, string> customerDetailsDict = WebView2.ParseDocument(customerRes);
+                Dictionary<string, string> customerDetailsDict = documentParser.ParseDocument(customerRes);
 
                 if (customerDetailsDict != null && customerDetailsDict.Count > 0)
                 {
