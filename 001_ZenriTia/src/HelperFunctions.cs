@@ -1151,8 +1151,7 @@ namespace ZenriTia
                     loaderControl.Location = new Point((buttonPanel.Width - loaderControl.Width) / 2, (buttonPanel.Height - loaderControl.Height) / 2);
                     buttonPanel.Controls.Add(loaderControl);
 
-                    // The dropdowns are treated as ComboBox here. The chosen item is stored in
-                    // lower case, for example "UPI" becomes "upi".
+                    // The chosen item is stored in lower case, for example "UPI" becomes "upi".
                     var updateStatusValue = ddlStatus.SelectedItem.ToString().ToLower();
                     var updatePaymentMethod = paymentMethod.SelectedItem.ToString().ToLower();
 
