@@ -804,10 +804,8 @@ namespace ZenriTia
 
             btnSubmit.Click += async (s, args) =>
             {
-                // The dropdown always has an item selected (the placeholder at minimum), so this
-                // check does not block submitting with the placeholder chosen. forumId is then 0
-                // or the last forum loaded.
-                if (selectedForumDropdown.SelectedItem == null)
+                // Index 0 is the placeholder, which names no forum.
+                if (selectedForumDropdown.SelectedIndex <= 0)
                 {
                     GlobalMsgs.ShowMessageBox("NoSelection", "Forum");
                     return;
@@ -840,20 +838,32 @@ namespace ZenriTia
                 loaderControl.Location = new Point((buttonPanel.Width - loaderControl.Width) / 2, (buttonPanel.Height - loaderControl.Height) / 2);
                 buttonPanel.Controls.Add(loaderControl);
 
-                // Assign each user to the selected forum
-                foreach (int userIdForForum in newUsersToAssign)
+                try
                 {
-                    var userDataModel = new DataModel(TableSchemas.GetForumUserSchema());
+                    // Assign each user to the selected forum
+                    foreach (int userIdForForum in newUsersToAssign)
+                    {
+                        var userDataModel = new DataModel(TableSchemas.GetForumUserSchema());
 
-                    userDataModel.Set("forum_id", forumId);
-                    userDataModel.Set("user_id", userIdForForum);
+                        userDataModel.Set("forum_id", forumId);
+                        userDataModel.Set("user_id", userIdForForum);
 
-                    var insertUserData = userDataModel.GetData("add");
-                    await sqlService.ManageForumUsers("add", insertUserData);
+                        var insertUserData = userDataModel.GetData("add");
+                        await sqlService.ManageForumUsers("add", insertUserData);
+                    }
+
+                    GlobalMsgs.ShowMessageBox("GeneralSuccess", "User(s) successfully assigned to the forum!!");
+                    formDialog.Close();
                 }
+                catch (Exception ex)
+                {
+                    // Remove Loader
+                    buttonPanel.Controls.Remove(loaderControl);
 
-                GlobalMsgs.ShowMessageBox("GeneralSuccess", "User(s) successfully assigned to the forum!!");
-                formDialog.Close();
+                    // Display Button
+                    btnSubmit.Visible = true;
+                    AppErrorHandler.HandleError("assigning users to the forum", "Forum Assign Failed", "HelperFunctions_AssignForumUsersForm", ex, true);
+                }
             };
 
 

@@ -250,6 +250,11 @@ namespace ZenriTia.Tests
                 Ui.OnDialog = async d =>
                 {
                     var dropdown = Ui.All<ComboBox>(d).Single();
+                    // With the placeholder chosen, a ticked user is assigned to no forum. The refusal is
+                    // answered by the watcher, so the dialog is filled after the watcher's turn.
+                    await Task.Yield();
+                    Ui.All<CheckBox>(d).Single(c => c.Name == "checkbox_" + Sita).Checked = true;
+                    Ui.Click(Submit(d));
                     dropdown.SelectedItem = name;
                     await Ui.Until(() => Ui.All<CheckBox>(d).Single(c => c.Name == "checkbox_" + Me).Checked);
                     Ui.All<CheckBox>(d).Single(c => c.Name == "checkbox_" + Sita).Checked = true;
@@ -261,6 +266,26 @@ namespace ZenriTia.Tests
                 // A dialog closes itself after its save: the next one opens after that.
                 bool Closed() => !Application.OpenForms.Cast<Form>().Any(f => f.Modal);
                 await Ui.Until(() => done && Closed() && Count($"SELECT COUNT(*) FROM tbl_forum_users WHERE forum_id = {id}") == 3);
+                Assert.Contains("Please select a Forum.", Ui.Messages);
+
+                // A forum deleted meanwhile fails the insert: the error is shown and Submit comes back.
+                Db.Exec("INSERT INTO tbl_forums (name) VALUES ('T10 Gone Forum')");
+                string gone = Db.Scalar("SELECT forum_id FROM tbl_forums WHERE name = 'T10 Gone Forum'").ToString();
+                Db.Exec($"INSERT INTO tbl_forum_users (forum_id, user_id) VALUES ({gone}, {Me})");
+                done = false;
+                Ui.OnDialog = async d =>
+                {
+                    Ui.All<ComboBox>(d).Single().SelectedItem = "T10 Gone Forum";
+                    await Ui.Until(() => Ui.All<CheckBox>(d).Single(c => c.Name == "checkbox_" + Me).Checked);
+                    Db.Exec($"DELETE FROM tbl_forums WHERE forum_id = {gone}");
+                    Ui.All<CheckBox>(d).Single(c => c.Name == "checkbox_" + Sita).Checked = true;
+                    Ui.Click(Submit(d));
+                    await Ui.Until(() => Ui.Messages.Any(m => m.StartsWith("Forum Assign Failed")) && Submit(d).Visible);
+                    d.Close();
+                    done = true;
+                };
+                Utility(main, "Assign Forum Users").PerformClick();
+                await Ui.Until(() => done && Closed());
 
                 string[] offered = null;
                 Ui.OnDialog = d => d.BeginInvoke((Action)(() =>
