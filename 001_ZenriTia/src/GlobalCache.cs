@@ -246,14 +246,12 @@ namespace ZenriTia
 
         public static List<string> GetActivePcUsers(string userType)
         {
-            // Convert.ToBoolean takes bools, numbers (nonzero is true) and the strings
-            // "True"/"False"; a null value gives false, and text such as "1" throws
-            // FormatException, which ends the whole query.
+            // Both flags follow the IsStatusMatch rule: bool true or the text "1".
             return Users
                 .Where(kv =>
                     kv.Value.TryGetValue("user_type", out var ut) && ut?.ToString() == userType &&
-                    kv.Value.TryGetValue("status", out var st) && Convert.ToBoolean(st) &&
-                    kv.Value.TryGetValue("pc_use_status", out var pc) && Convert.ToBoolean(pc))
+                    kv.Value.TryGetValue("status", out var st) && IsStatusMatch(st, true) &&
+                    kv.Value.TryGetValue("pc_use_status", out var pc) && IsStatusMatch(pc, true))
                 .Select(kv => kv.Key.ToString())
                 .ToList();
         }
@@ -265,8 +263,8 @@ namespace ZenriTia
             // Convert.ToInt32 throws on a non-numeric id and returns 0 for null, unlike
             // GetCurrentUserFullName, which uses TryParse.
             if (Users.TryGetValue(Convert.ToInt32(userId), out var user) &&
-                user.TryGetValue("status", out var st) && Convert.ToBoolean(st) &&
-                user.TryGetValue("pc_use_status", out var pc) && Convert.ToBoolean(pc))
+                user.TryGetValue("status", out var st) && IsStatusMatch(st, true) &&
+                user.TryGetValue("pc_use_status", out var pc) && IsStatusMatch(pc, true))
             {
                 // The id is returned as given, so " 5" would be added with its space even though
                 // the lookup used 5.

@@ -254,6 +254,8 @@ namespace ZenriTia.Tests
             {
                 Ui.Answer = DialogResult.OK;
                 var add = await AddFormAsync(await Session.OpenMainAsync());
+                // The Admin's flags as text, as an API may answer them, still count as active.
+                GlobalCache.Users[1]["status"] = GlobalCache.Users[1]["pc_use_status"] = "1";
                 Text(add, "txtMobile", "9600000001");
                 await Ui.Until(() => F<BunifuTextBox>(add, "txtCustomerName").Text == "Asha Six");
                 Assert.Equal("Noida", ((KeyValuePair<string, string>)F<ComboBox>(add, "dropDownCity").SelectedItem).Key);
