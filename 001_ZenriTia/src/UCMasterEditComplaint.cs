@@ -247,6 +247,8 @@ namespace ZenriTia
             if (isValidColor)
             {
                 int index = txtDropDownColor.Items.IndexOf(productColor);
+                // A stored color that is no longer active is listed too, so a save keeps it.
+                if (index < 0) index = txtDropDownColor.Items.Add(productColor);
                 if (index >= 0)
                 {
                     txtDropDownColor.SelectedIndex = index;
@@ -255,8 +257,7 @@ namespace ZenriTia
             }
 
 
-            // A valid color that is not among the active colors still selects index 0, which is
-            // then the first real color and not the placeholder.
+            // Only a missing color reaches this point, and index 0 is then the placeholder.
             txtDropDownColor.SelectedIndex = 0;
         }
 

@@ -441,7 +441,8 @@ namespace ZenriTia.Tests
         public void MasterEdit_SavesFields_KeepsCustomer_BackReleasesLock_ANewNumberAddsACustomer()
         {
             Seed(9680, "9600000080", status: 2);
-            Db.Exec("UPDATE tbl_complaints SET assign_tech_id = 3, assign_to = 'Tech One', assign_date = '2026-01-02 10:30:00' WHERE complaint_id = 9680");
+            // A stored color that is no longer active is kept by a save.
+            Db.Exec("UPDATE tbl_complaints SET product_color = 'T6 Teal', assign_tech_id = 3, assign_to = 'Tech One', assign_date = '2026-01-02 10:30:00' WHERE complaint_id = 9680");
             Db.Exec("REPLACE INTO tbl_products (product_id, name, hsn_code, gst_rate, status) VALUES (9680, 'T6 WATER SOFTENER', '8421', 18, 1)");
             Ui.Run(async () =>
             {
@@ -491,6 +492,7 @@ namespace ZenriTia.Tests
             Assert.Equal(("Asha Seven", "12 B, Sector 6", "Filter blocked", 9602), ((string)c["customer_name"], (string)c["customer_address"], (string)c["issue_details"], (int)c["assign_tech_id"]));
             Assert.Equal((9680, "T6 WATER SOFTENER", "Admin User", (object)null, (object)null), ((int)c["product_id"], (string)c["product"], (string)c["added_by"], c["resolve_by"], c["resolve_tech_id"]));
             Assert.Equal(new DateTime(2026, 1, 2, 10, 30, 0), c["assign_date"]);
+            Assert.Equal("T6 Teal", c["product_color"]);
             Assert.Equal("Asha Seven", Db.Scalar("SELECT GROUP_CONCAT(name) FROM tbl_customers WHERE mobile = '9600000080'"));
             Assert.Equal(Db.Scalar("SELECT customer_id FROM tbl_customers WHERE mobile = '9600000081'"), c["customer_id"]);
         }
