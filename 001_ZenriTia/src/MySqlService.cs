@@ -629,14 +629,14 @@ namespace ZenriTia
             return results;
         }
 
-        public async Task<int> GetSmsLogRecordCount()
+        public async Task<int> GetSmsLogRecordCount(string whereCondition)
         {
             try
             {
                 // 1) Build the JOIN
                 var joins = new List<(string joinType, string table, string joinOnLeft, string joinOnRight)>
                 {
-                    ("JOIN", "tbl_complaints c", null, "sms.complaint_id = c.complaint_id")
+                    ("JOIN", "tbl_complaints", null, "tbl_sms_logs.complaint_id = tbl_complaints.complaint_id")
                 };
 
                 // 2) Single custom column with the COUNT(*) expression
@@ -645,12 +645,11 @@ namespace ZenriTia
                     new SqlRaw("COUNT(*) AS sms_count")
                 };
 
-                // 3) WHERE condition & parameters
-                string whereCondition = null;
+                // 3) WHERE condition (the list's own, so the tables keep their names) & parameters
                 var additionalParams = new Dictionary<string, object>();
 
                 // 4) Build and execute the raw JOIN
-                string baseTable = "tbl_sms_logs sms"; // base table includes alias "sms"
+                string baseTable = "tbl_sms_logs";
                 var columnListStrings = customColumns.Select(c =>
                 {
                     // If it's literal SQL (like new SqlRaw("DATE_FORMAT(...) AS key")), return the raw value.

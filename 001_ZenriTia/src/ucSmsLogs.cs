@@ -137,9 +137,8 @@ namespace ZenriTia
         {
             try
             {
-                // The total comes from a separate count call that does not take whereCondition, so
-                // range text and page count reflect all logs, not the filtered set.
-                int totalRecordsCount = await sqlService.GetSmsLogRecordCount();
+                // The total is counted under the same whereCondition as the page.
+                int totalRecordsCount = await sqlService.GetSmsLogRecordCount(whereCondition);
                 lastRecordsPage = (int)Math.Ceiling(totalRecordsCount / 50.0);
                 int offset = (pageNumber - 1) * 50;
 

@@ -525,13 +525,18 @@ namespace ZenriTia.Tests
         {
             Seed(9695, "9600000095", caseId: "NO2612139695");
             SeedLogAndSms(9695, "9600000095");
+            Seed(9696, "9600000096");
+            SeedLogAndSms(9696, "9600000096");
             Ui.Run(async () =>
             {
                 var main = await Session.OpenMainAsync();
                 main.togglePanelMain("sms_logs");
                 var logs = (UCSmsLogs)F<Panel>(main, "panelMain").Controls[0];
                 var grid = F<DataGridView>(logs, "dataGridViewSmsLogs");
-                await Ui.Until(() => grid.Rows.Count > 0);
+                await Ui.Until(() => grid.Rows.Count > 1);
+                // A condition counts only the logs it lists.
+                await logs.LoadSmsLogData(1, "WHERE tbl_complaints.case_id = 'NO2612139695'");
+                Assert.Equal("Showing : 1 - 1 of 1 records", F<Label>(main, "lblRange").Text);
                 Assert.Equal(("NO2612139695", "9600000095", "Case Generated"), ((string)grid.Rows[0].Cells["case_id"].Value, (string)grid.Rows[0].Cells["mobile"].Value, (string)grid.Rows[0].Cells["case_type"].Value));
 
                 string seen = null;
