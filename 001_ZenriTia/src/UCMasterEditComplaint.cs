@@ -249,11 +249,8 @@ namespace ZenriTia
                 int index = txtDropDownColor.Items.IndexOf(productColor);
                 // A stored color that is no longer active is listed too, so a save keeps it.
                 if (index < 0) index = txtDropDownColor.Items.Add(productColor);
-                if (index >= 0)
-                {
-                    txtDropDownColor.SelectedIndex = index;
-                    return;
-                }
+                txtDropDownColor.SelectedIndex = index;
+                return;
             }
 
 
